@@ -1,6 +1,4 @@
 namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public partial class MapManagerServiceSoapClient : System.ServiceModel.ClientBase<MapManagerServiceSoap>, MapManagerServiceSoap {
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> BuildFeatureClassesCompleted;

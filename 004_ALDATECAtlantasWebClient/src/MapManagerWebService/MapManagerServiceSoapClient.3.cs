@@ -5,8 +5,6 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class MapManagerServiceSoapClient : System.ServiceModel.ClientBase<MapManagerServiceSoap>, MapManagerServiceSoap {
         public void ConnectDiaxoronAsync(int groupId, bool showAllObjects, bool useCachedTables, int width, int height) {
             this.ConnectDiaxoronAsync(groupId, showAllObjects, useCachedTables, width, height, null);

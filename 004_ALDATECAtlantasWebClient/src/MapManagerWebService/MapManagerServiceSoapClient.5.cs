@@ -2,8 +2,6 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public partial class MapManagerServiceSoapClient : System.ServiceModel.ClientBase<MapManagerServiceSoap>, MapManagerServiceSoap {
         
         public void GetXYFromObjectIDAsync(int objectID, Category category, object userState) {

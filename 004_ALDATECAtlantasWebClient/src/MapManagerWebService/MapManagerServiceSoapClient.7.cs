@@ -1,6 +1,4 @@
 namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public partial class MapManagerServiceSoapClient : System.ServiceModel.ClientBase<ALDATEC.Atlantas.WebClient.MapManagerWebService.MapManagerServiceSoap>, ALDATEC.Atlantas.WebClient.MapManagerWebService.MapManagerServiceSoap {
 
         public void GetAttributesFromIdentifyDiaxoronAsync(Category[] categories, string languageIdentifier, int width, int height, int mouseX, int mouseY, Time currentTimeMark, object userState) {
@@ -33,9 +31,9 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
                 }
 
         private void OnOpenCompleted(object state) {
-                    if ((this.hl != null)) {
+                    if ((this.OpenCompleted != null)) {
                         InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                        this.hl(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                        this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
                     }
                 }
 
@@ -66,9 +64,9 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService {
                 }
 
         private void OnCloseCompleted(object state) {
-                    if ((this.hm != null)) {
+                    if ((this.CloseCompleted != null)) {
                         InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                        this.hm(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                        this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
                     }
                 }
 
