@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
@@ -75,7 +76,7 @@ namespace Silverlight.Hosting
         /// </summary>
         public static AppHost Start(Type applicationType, Uri source, IDictionary<string, string> initParams, double width, double height)
         {
-            return Launch(() => (Application)Activator.CreateInstance(applicationType), source, initParams, width, height, null);
+            return Launch(() => (Application)Activator.CreateInstance(applicationType, BindingFlags.DoNotWrapExceptions | BindingFlags.Public | BindingFlags.Instance, null, null, null), source, initParams, width, height, null);
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace Silverlight.Hosting
         public static AppHost Show(Type controlType, double width, double height)
         {
             var source = new Uri("http://localhost/ClientBin/" + controlType.Assembly.GetName().Name + ".xap");
-            return Launch(() => new Application(), source, null, width, height, app => app.RootVisual = (UIElement)Activator.CreateInstance(controlType));
+            return Launch(() => new Application(), source, null, width, height, app => app.RootVisual = (UIElement)Activator.CreateInstance(controlType, BindingFlags.DoNotWrapExceptions | BindingFlags.Public | BindingFlags.Instance, null, null, null));
         }
 
         private static AppHost Launch(Func<Application> create, Uri source, IDictionary<string, string> initParams, double width, double height, Action<Application> started)

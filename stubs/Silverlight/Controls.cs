@@ -349,7 +349,6 @@ namespace System.Windows.Controls
             {
                 return false;
             }
-            this.templateApplied = true;
             if (!this.themeApplied)
             {
                 this.themeApplied = true;
@@ -359,6 +358,7 @@ namespace System.Windows.Controls
                     this.ApplyStyle(ref this.ThemeValues, style);
                 }
             }
+            this.templateApplied = true;
             var template = this.Template ?? this.DefaultTemplate;
             if (template != null)
             {

@@ -93,9 +93,31 @@ namespace System.Windows.Controls
             this.Regenerate();
         }
 
+        /// <summary>
+        /// One added or removed item adds or removes its container; other changes regenerate.
+        /// </summary>
         private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            this.Regenerate();
+            if (this.ItemsHost != null && e.Action == NotifyCollectionChangedAction.Add && e.NewItems.Count == 1
+                && e.NewStartingIndex >= 0 && e.NewStartingIndex <= this.Containers.Count)
+            {
+                var container = this.CreateContainer(e.NewItems[0]);
+                this.Containers.Insert(e.NewStartingIndex, container);
+                this.ItemsHost.Children.Insert(e.NewStartingIndex, container);
+                this.OnItemsRegenerated();
+            }
+            else if (this.ItemsHost != null && e.Action == NotifyCollectionChangedAction.Remove && e.OldItems.Count == 1
+                && e.OldStartingIndex >= 0 && e.OldStartingIndex < this.Containers.Count)
+            {
+                var container = this.Containers[e.OldStartingIndex];
+                this.Containers.RemoveAt(e.OldStartingIndex);
+                this.ItemsHost.Children.Remove(container);
+                this.OnItemsRegenerated();
+            }
+            else
+            {
+                this.Regenerate();
+            }
         }
 
         private void OnItemsPanelChanged()
@@ -169,22 +191,6 @@ namespace System.Windows.Controls
 
     public class ListBox : Selector
     {
-        /// <summary>
-        /// A press on an item that nothing handled selects it.
-        /// </summary>
-        internal override void OnInput(InputKind kind, RoutedEventArgs e)
-        {
-            if (kind == InputKind.LeftDown && !e.IsHandled)
-            {
-                var index = this.ContainerIndexOf(e.OriginalSource);
-                if (index >= 0)
-                {
-                    e.IsHandled = true;
-                    this.SelectedIndex = index;
-                }
-            }
-            base.OnInput(kind, e);
-        }
     }
 }
 
@@ -284,6 +290,23 @@ namespace System.Windows.Controls.Primitives
                 this.SetValue(SelectedIndexProperty, index);
                 this.syncing = false;
             }
+        }
+
+        /// <summary>
+        /// A press on an item that nothing handled selects it.
+        /// </summary>
+        internal override void OnInput(InputKind kind, RoutedEventArgs e)
+        {
+            if (kind == InputKind.LeftDown && !e.IsHandled)
+            {
+                var index = this.ContainerIndexOf(e.OriginalSource);
+                if (index >= 0)
+                {
+                    e.IsHandled = true;
+                    this.SelectedIndex = index;
+                }
+            }
+            base.OnInput(kind, e);
         }
 
         internal override string Describe()

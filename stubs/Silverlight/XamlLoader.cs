@@ -158,7 +158,7 @@ namespace System.Windows
             var type = instance != null ? instance.GetType() : this.ResolveType(element.Name, element);
             if (typeof(FrameworkTemplate).IsAssignableFrom(type))
             {
-                var template = (FrameworkTemplate)Activator.CreateInstance(type);
+                var template = (FrameworkTemplate)Activator.CreateInstance(type, true);
                 this.SetAttributes(template, element);
                 template.Source = new TemplateSource
                 {
@@ -169,7 +169,7 @@ namespace System.Windows
                 };
                 return template;
             }
-            var value = instance ?? Activator.CreateInstance(type);
+            var value = instance ?? Activator.CreateInstance(type, BindingFlags.DoNotWrapExceptions | BindingFlags.Public | BindingFlags.Instance, null, null, null);
             var framework = value as FrameworkElement;
             this.parents.Add(value);
             try
@@ -321,7 +321,7 @@ namespace System.Windows
             }
             if (info != null && info.GetSetMethod(true) != null)
             {
-                info.SetValue(target, value);
+                info.SetValue(target, value, BindingFlags.DoNotWrapExceptions, null, null, null);
             }
             else if (dp != null)
             {
