@@ -49,6 +49,14 @@ namespace Silverlight.Hosting
         public Application Application { get; private set; }
 
         /// <summary>
+        /// False once the application has quit or stopped on an unhandled exception.
+        /// </summary>
+        public bool IsRunning
+        {
+            get { return !this.context.Stopped; }
+        }
+
+        /// <summary>
         /// Message boxes shown, as "caption: text".
         /// </summary>
         public List<string> Messages { get; private set; }

@@ -103,8 +103,9 @@ Commands on standard input (paths: x:Name, name[i] for the i-th item of an items
                 catch (Exception e)
                 {
                     Console.WriteLine("error: " + e.Message);
-                    if (host.Application == null || e is InvalidOperationException && e.Message == "The application has ended.")
+                    if (!host.IsRunning)
                     {
+                        host.Dispose();
                         return 1;
                     }
                 }
