@@ -395,7 +395,7 @@ namespace System.Windows.Controls
             object found = null;
             if (this.TemplateRoot != null)
             {
-                this.TemplateRoot.OwnScope.TryGetValue(childName, out found);
+                this.TemplateRoot.TemplateScope.TryGetValue(childName, out found);
             }
             return found as DependencyObject;
         }

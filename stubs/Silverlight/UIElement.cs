@@ -176,6 +176,7 @@ namespace System.Windows
         /// </summary>
         internal Dictionary<string, object> OwnScope;
         internal Dictionary<string, object> Scope;
+        internal Dictionary<string, object> TemplateScope;
         internal DependencyObject TemplatedParent;
         internal bool IsLoaded;
         internal Size LastSize;

@@ -113,7 +113,10 @@ namespace System.Windows
             var source = template.Source;
             var loader = new XamlLoader(source.Root, source.Assembly, templatedParent, source.Parents);
             var element = (FrameworkElement)loader.Create(source.Content, null);
-            element.OwnScope = loader.scope;
+            // A user control at the root keeps its own name scope; the template's stays reachable
+            // through TemplateScope.
+            element.OwnScope = element.OwnScope ?? loader.scope;
+            element.TemplateScope = loader.scope;
             return element;
         }
 
