@@ -1255,13 +1255,14 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
 
         private void historicalDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            //If this event arises before the centerButton event then the tool won't be properly loaded
-            if (IsHistoricalGridLoading)
+            // The first selection after a refill is the automatic one: it only clears the loading
+            // flag and the selection, so rebinding acts on no row.
+            if (IsHistoricalGridLoading && historicalDataGrid.SelectedIndex != -1)
             {
                 IsHistoricalGridLoading = false;
+                historicalDataGrid.SelectedItem = null;
             }
-
-            if (historicalDataGrid.SelectedIndex != -1)
+            else if (historicalDataGrid.SelectedIndex != -1)
             {
                 //Perform mdep communication and data retrieval given the selected digilibId.
                 LemmaDataAdapter adapter = ((UILemmaDataAdapter)historicalDataGrid.SelectedItem).GetSource();
@@ -1277,13 +1278,14 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
 
         private void photoDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            //If this event arises before the centerButton event then the tool won't be properly loaded
-            if (IsPhotoGridLoading)
+            // The first selection after a refill is the automatic one: it only clears the loading
+            // flag and the selection, so rebinding acts on no row.
+            if (IsPhotoGridLoading && photoDataGrid.SelectedIndex != -1)
             {
                 IsPhotoGridLoading = false;
+                photoDataGrid.SelectedItem = null;
             }
-
-            if (photoDataGrid.SelectedIndex != -1)
+            else if (photoDataGrid.SelectedIndex != -1)
             {
                 //Perform DigiLib Communication and Data Retrieval
                 DigiLibDataAdapter adapter = ((UIDigiLibDataAdapter)photoDataGrid.SelectedItem).GetSource();
@@ -1296,13 +1298,14 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
 
         private void searchResultsDataGrid_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            //If this event arises before the centerButton event then the tool won't be properly loaded
-            if (IsSearchGridLoading)
+            // The first selection after a refill is the automatic one: it only clears the loading
+            // flag and the selection, so rebinding acts on no row.
+            if (IsSearchGridLoading && searchResultsDataGrid.SelectedIndex != -1)
             {
                 IsSearchGridLoading = false;
+                searchResultsDataGrid.SelectedItem = null;
             }
-
-            if (searchResultsDataGrid.SelectedIndex != -1)
+            else if (searchResultsDataGrid.SelectedIndex != -1)
             {
                 GridSearchResult result = searchResultsDataGrid.SelectedItem as GridSearchResult;
 
