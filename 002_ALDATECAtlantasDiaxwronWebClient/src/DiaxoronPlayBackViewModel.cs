@@ -7,16 +7,9 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Braravel.LocalPolice.Domain;
 using ALDATEC.Atlantas.WebClient.MapManagerWebService;
-using Braravel.LocalPolice.WebClient;
-using ALDATEC.Atlantas.WebClient.ReportingServices;
 using System.Windows.Browser;
 using System.ComponentModel.DataAnnotations;
-using Braravel.LocalPolice.WebClient.ManageController;
-using Braravel.LocalPolice.WebClient.Utils;
-using Braravel.LocalPolice.WebClient.ManageController.ControllerEvents;
-using Braravel.LocalPolice.WebClient.Public.Setting.SettingValue;
 
 namespace ALDATEC.Atlantas.DiaxwronWebClient
 {

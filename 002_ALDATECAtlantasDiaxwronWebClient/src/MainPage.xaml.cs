@@ -240,7 +240,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
                 SetMapBoxImageSource(this.imageData);
                 // Playback that was paused while an object was being resolved resumes once the map
                 // is redrawn.
-                if (this.DiaxwronPlayBack.IsPlaying)
+                if (this.DiaxwronPlayBack.IsPaused)
                     this.DiaxwronPlayBack.Resume();
             }, this.currentMetaData.Coordinates[0], this.currentMetaData.Coordinates[1], this.mapWidth, this.mapHeight);
         }

@@ -8,14 +8,8 @@ using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ALDATEC.Atlantas.WebClient.MapManagerWebService;
-using Braravel.LocalPolice.WebClient;
-using ALDATEC.Atlantas.WebClient.ReportingServices;
 using System.Windows.Browser;
 using System.ComponentModel.DataAnnotations;
-using Braravel.LocalPolice.WebClient.ManageController;
-using Braravel.LocalPolice.WebClient.Utils;
-using Braravel.LocalPolice.WebClient.ManageController.ControllerEvents;
-using Braravel.LocalPolice.WebClient.Public.Setting.SettingValue;
 
 namespace ALDATEC.Atlantas.DiaxwronWebClient
 {
