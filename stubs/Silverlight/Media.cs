@@ -175,10 +175,30 @@ namespace System.Windows.Media.Imaging
             this.UriSource = uriSource;
         }
 
+        private Uri uriSource;
+
         /// <summary>
-        /// Kept, not downloaded: the stand-in shows no pictures.
+        /// A component URI (/Assembly;component/path) reads the image the assembly embeds; other
+        /// addresses are kept, not downloaded: the stand-in shows no pictures.
         /// </summary>
-        public Uri UriSource { get; set; }
+        public Uri UriSource
+        {
+            get
+            {
+                return this.uriSource;
+            }
+            set
+            {
+                this.uriSource = value;
+                using (var stream = value == null ? null : XamlLoader.OpenComponent(value))
+                {
+                    if (stream != null)
+                    {
+                        this.SetSource(stream);
+                    }
+                }
+            }
+        }
 
         public override string ToString()
         {

@@ -150,6 +150,17 @@ namespace System.Windows
             return AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == name) ?? Assembly.Load(new AssemblyName(name));
         }
 
+        /// <summary>
+        /// The resource a component URI (/Assembly;component/path) names, or null.
+        /// </summary>
+        internal static Stream OpenComponent(Uri uri)
+        {
+            var text = uri.OriginalString;
+            var marker = text.IndexOf(";component/", StringComparison.OrdinalIgnoreCase);
+            return marker < 0 || !text.StartsWith("/", StringComparison.Ordinal) ? null
+                : OpenResource(FindAssembly(text.Substring(1, marker - 1)), text.Substring(marker + 11));
+        }
+
         private static Stream OpenResource(Assembly assembly, string path)
         {
             var name = assembly.GetManifestResourceNames().FirstOrDefault(n => string.Equals(n, path, StringComparison.OrdinalIgnoreCase));
