@@ -59,6 +59,7 @@ namespace Braravel.Controls.Silverlight
         /// </summary>
         public void RefreshData()
         {
+            tocListBox.ItemsSource = null;
             tocListBox.ItemsSource = tocAdapters;
         }
         

@@ -62,6 +62,7 @@ namespace Braravel.Controls.Silverlight
         {
             // Assigning the same list again does not show later additions unless the list box
             // rebinds, so call this after changing the contents.
+            tocListBox.ItemsSource = null;
             tocListBox.ItemsSource = tocAdapters;
         }
 
