@@ -38,7 +38,7 @@ namespace ALDATEC.Atlantas.OntologyWebClient
             // The configured URL is a format string whose {0} receives the current display
             // culture, so reloading after a language change opens the client in the newly chosen
             // language.
-            return string.Format(ALDATEC.Atlantas.OntologyWebClient.Settings.OntologyUrl, this.Localization.Culture);
+            return string.Format(this.Settings.OntologyUrl, this.Localization.Culture);
         }
     }
 }
