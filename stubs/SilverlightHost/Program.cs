@@ -18,9 +18,9 @@ namespace Silverlight.Hosting
         private const string Usage =
 @"Usage: dotnet run --project stubs/SilverlightHost -- <client .dll> [--source <xap url>] [--size WxH] [--root <control type>] [key=value ...]
   Starts the Application subclass of the client (or shows the control class given by --root) as the
-  Silverlight plug-in would: Host.Source is the .xap address (default http://127.0.0.1:8080/ClientBin/<assembly>.xap),
+  Silverlight plug-in would: Host.Source is the .xap address (default http://127.0.0.1:5080/ClientBin/<assembly>.xap),
   key=value pairs are the init parameters (e.g. lang=el-GR groupID=1), the root gets the size (default 1024x768).
-  Example: dotnet run --project stubs/SilverlightHost -- 001_ALDATECAtlantasAtlantasWebClient/bin/Debug/net10.0/ALDATEC.Atlantas.AtlantasWebClient.dll --source http://127.0.0.1:8080/ClientBin/Atlantas.xap lang=el-GR
+  Example: dotnet run --project stubs/SilverlightHost -- 001_ALDATECAtlantasAtlantasWebClient/bin/Debug/net10.0/ALDATEC.Atlantas.AtlantasWebClient.dll --source http://127.0.0.1:5080/ClientBin/Atlantas.xap lang=el-GR
 Commands on standard input (paths: x:Name, name[i] for the i-th item of an items control, a/b for b inside a):
   click <path> | press|move|release <path> <x> <y> | type <path> <text> | key <path> <Key> | focus <path>
   select <path> <index> | wheel <path> <delta> | dump | save <path> <file> | wait [seconds] | quit";
@@ -40,7 +40,7 @@ Commands on standard input (paths: x:Name, name[i] for the i-th item of an items
                 return File.Exists(candidate) ? context.LoadFromAssemblyPath(candidate) : null;
             };
             var assembly = AssemblyLoadContext.Default.LoadFromAssemblyPath(file);
-            Uri source = new Uri("http://127.0.0.1:8080/ClientBin/" + assembly.GetName().Name + ".xap");
+            Uri source = new Uri("http://127.0.0.1:5080/ClientBin/" + assembly.GetName().Name + ".xap");
             double width = 1024, height = 768;
             string root = null;
             var initParams = new Dictionary<string, string>();
