@@ -104,7 +104,9 @@ namespace System.Windows.Data
         {
             this.Unsubscribe();
             var value = this.Binding.Source ?? this.ContextSource();
-            var resolved = true;
+            // Without a source or a DataContext yet there is nothing to read: a converter is not
+            // called with null (an item template's root gets its item after it is made).
+            var resolved = value != null;
             this.lastObject = null;
             this.lastProperty = null;
             foreach (var part in this.Binding.Path.Path.Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries))
