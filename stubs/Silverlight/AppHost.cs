@@ -467,12 +467,13 @@ namespace Silverlight.Hosting
                 current = found;
                 if (index >= 0)
                 {
-                    var items = found as ItemsControl;
-                    if (items == null || index >= items.Containers.Count)
+                    // The item containers of an items control, else the children of a panel.
+                    var items = found is ItemsControl ? ((ItemsControl)found).Containers : found is Panel ? ((Panel)found).Children.ToList() : null;
+                    if (items == null || index >= items.Count)
                     {
                         throw new ArgumentException(name + " has no item " + index + " (path " + path + ").");
                     }
-                    current = items.Containers[index];
+                    current = items[index];
                 }
             }
             return current;
