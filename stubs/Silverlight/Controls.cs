@@ -1127,3 +1127,13 @@ namespace System.Windows.Controls.Primitives
         }
     }
 }
+
+namespace System.Windows.Controls
+{
+    /// <summary>
+    /// The toolkit's WrapPanel: its children in lines that wrap (not laid out here).
+    /// </summary>
+    public class WrapPanel : Panel
+    {
+    }
+}

@@ -480,7 +480,7 @@ namespace System.Windows.Controls
 
         internal override string Describe()
         {
-            return "rows=" + this.Containers.Count + " selected=" + this.SelectedIndex + " columns=" + string.Join(" | ", this.Columns.Select(c => c.Header));
+            return "rows=" + this.Containers.Count + " selected=" + this.SelectedIndex + " columns=" + string.Join(" | ", this.Columns.Select(c => c.Header is TextBlock ? ((TextBlock)c.Header).Text : c.Header));
         }
     }
 }

@@ -16,6 +16,7 @@ namespace System.Windows
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Reg("Visibility", typeof(Visibility), typeof(UIElement));
         public static readonly DependencyProperty OpacityProperty = DependencyProperty.Reg("Opacity", typeof(double), typeof(UIElement), 1.0);
         public static readonly DependencyProperty ClipProperty = DependencyProperty.Reg("Clip", typeof(Geometry), typeof(UIElement));
+        public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Reg("IsHitTestVisible", typeof(bool), typeof(UIElement), true);
 
         internal UIElement VisualParent;
         internal readonly List<UIElement> VisualChildren = new List<UIElement>();
@@ -44,6 +45,15 @@ namespace System.Windows
         {
             get { return (Geometry)this.GetValue(ClipProperty); }
             set { this.SetValue(ClipProperty, value); }
+        }
+
+        /// <summary>
+        /// Kept only: there is no hit testing, input is raised on the element named.
+        /// </summary>
+        public bool IsHitTestVisible
+        {
+            get { return (bool)this.GetValue(IsHitTestVisibleProperty); }
+            set { this.SetValue(IsHitTestVisibleProperty, value); }
         }
 
         public bool CaptureMouse()
