@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows;
 using ALDATEC.Atlantas.WebClient.MapManagerWebService;
@@ -21,9 +22,12 @@ namespace ALDATEC.Atlantas.WebClient
 
             // Declared first so the lambda can detach itself, making each subscription one-shot.
             EventHandler<T> handler = null; ;
+            // Passed as the call's user state, so that the handler answers its own call only.
+            var token = new object();
 
             handler = (sender, e) =>
             {
+                if (((AsyncCompletedEventArgs)(object)e).UserState != token) return;
                 page.IsProcessing = false;
                 callback(sender, e);
                 t.GetEvent(action + "Completed").RemoveEventHandler(page.Proxy, handler);
@@ -31,7 +35,7 @@ namespace ALDATEC.Atlantas.WebClient
 
             t.GetEvent(action + "Completed").AddEventHandler(page.Proxy, handler);
             page.IsProcessing = true;
-            t.InvokeMember(action + "Async", BindingFlags.InvokeMethod, null, page.Proxy, parameters);
+            t.InvokeMember(action + "Async", BindingFlags.InvokeMethod, null, page.Proxy, parameters.Concat(new[] { token }).ToArray());
         }
 
         public static void CallService<TEventsArgs, TResult>(this IAtlasPage page, Action<TResult> callback, params object[] parameters) where TEventsArgs : AsyncCompletedEventArgs
