@@ -233,7 +233,7 @@ namespace System.Windows.Controls
 
     public class StackPanel : Panel
     {
-        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Reg("Orientation", typeof(Orientation), typeof(StackPanel));
+        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Reg("Orientation", typeof(Orientation), typeof(StackPanel), Orientation.Vertical);
 
         public Orientation Orientation
         {

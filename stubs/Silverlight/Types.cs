@@ -284,8 +284,8 @@ namespace System.Windows.Controls
 {
     public enum Orientation
     {
-        Vertical,
-        Horizontal
+        Horizontal,
+        Vertical
     }
 
     public enum ScrollBarVisibility
