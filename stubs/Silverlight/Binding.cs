@@ -1,5 +1,5 @@
-// Stand-in for the Silverlight runtime: data binding (Binding, BindingExpression, IValueConverter),
-// PagedCollectionView, SortDescription and DesignerProperties.
+// Stand-in for the Silverlight runtime: data binding (Binding, RelativeSource, BindingExpression,
+// IValueConverter), PagedCollectionView, SortDescription and DesignerProperties.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,6 +58,17 @@ namespace System.Windows.Data
         public object ConverterParameter { get; set; }
 
         public object Source { get; set; }
+
+        public RelativeSource RelativeSource { get; set; }
+    }
+
+    /// <summary>
+    /// Silverlight 5's {RelativeSource AncestorType=T}: the nearest ancestor of that type in the
+    /// element tree is the binding's source.
+    /// </summary>
+    public class RelativeSource
+    {
+        public Type AncestorType { get; set; }
     }
 
     public static class BindingOperations
@@ -78,9 +89,10 @@ namespace System.Windows.Data
     }
 
     /// <summary>
-    /// Reads the dotted path from Source or the target's DataContext into the target, again on
-    /// every PropertyChanged along the path (a null or empty name refreshes); TwoWay writes target
-    /// changes back.
+    /// Reads the dotted path from Source, the RelativeSource ancestor or the target's DataContext
+    /// into the target, again on every PropertyChanged along the path (a null or empty name
+    /// refreshes) and when the target's inherited context changes; TwoWay writes target changes
+    /// back.
     /// </summary>
     public sealed class BindingExpression
     {
@@ -103,7 +115,7 @@ namespace System.Windows.Data
         internal void Refresh()
         {
             this.Unsubscribe();
-            var value = this.Binding.Source ?? this.ContextSource();
+            var value = this.Binding.Source ?? (this.Binding.RelativeSource != null ? this.Ancestor() : this.ContextSource());
             // Without a source or a DataContext yet there is nothing to read: a converter is not
             // called with null (an item template's root gets its item after it is made).
             var resolved = value != null;
@@ -198,6 +210,18 @@ namespace System.Windows.Data
                 return parent == null ? null : parent.DataContext;
             }
             return element.DataContext;
+        }
+
+        private object Ancestor()
+        {
+            for (var e = this.target is UIElement ? ((UIElement)this.target).VisualParent : null; e != null; e = e.VisualParent)
+            {
+                if (this.Binding.RelativeSource.AncestorType.IsInstanceOfType(e))
+                {
+                    return e;
+                }
+            }
+            return null;
         }
 
         private void Subscribe(object source, string name)

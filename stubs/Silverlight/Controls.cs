@@ -1131,9 +1131,17 @@ namespace System.Windows.Controls.Primitives
 namespace System.Windows.Controls
 {
     /// <summary>
-    /// The toolkit's WrapPanel: its children in lines that wrap (not laid out here).
+    /// The toolkit's WrapPanel: its children in lines along Orientation (Horizontal by default)
+    /// that wrap (not laid out here).
     /// </summary>
     public class WrapPanel : Panel
     {
+        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Reg("Orientation", typeof(Orientation), typeof(WrapPanel), Orientation.Horizontal);
+
+        public Orientation Orientation
+        {
+            get { return (Orientation)this.GetValue(OrientationProperty); }
+            set { this.SetValue(OrientationProperty, value); }
+        }
     }
 }

@@ -450,8 +450,8 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// {Binding Path, Mode=, Converter=, ConverterParameter=, Source=}, {StaticResource key}
-        /// and {TemplateBinding Property}.
+        /// {Binding Path, Mode=, Converter=, ConverterParameter=, Source=, RelativeSource=},
+        /// {RelativeSource AncestorType=T}, {StaticResource key} and {TemplateBinding Property}.
         /// </summary>
         private object Extension(string text, XElement element)
         {
@@ -495,11 +495,20 @@ namespace System.Windows
                             case "Source":
                                 binding.Source = value;
                                 break;
+                            case "RelativeSource":
+                                binding.RelativeSource = (RelativeSource)value;
+                                break;
                             default:
                                 throw Error(element, "Binding." + key + " is not supported");
                         }
                     }
                     return binding;
+                case "RelativeSource":
+                    if (!rest.StartsWith("AncestorType=", StringComparison.Ordinal))
+                    {
+                        throw Error(element, "Only {RelativeSource AncestorType=...} is supported");
+                    }
+                    return new RelativeSource { AncestorType = (Type)ConvertString(rest.Substring(13).Trim(), typeof(Type), this, element) };
             }
             throw Error(element, "Unknown markup extension " + kind);
         }
