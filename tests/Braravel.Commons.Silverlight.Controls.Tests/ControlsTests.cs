@@ -197,16 +197,20 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
         }
 
         [Fact]
-        public void WrapTextBlockSplitsTextAtSeparatorIntoTheItemsOfItsItemsControl()
+        public void WrapTextBlockSplitsTextAtSeparatorIntoTheItemsOfItsItemsControlOnAPanelFollowingOrientation()
         {
             using (var host = AppHost.Show(typeof(WrapTextBlock), 300, 60))
             {
                 var block = (WrapTextBlock)host.Application.RootVisual;
                 Func<string[]> items = () => host.Invoke(() => ((ItemsControl)host.Find("PART_ItemsControl")).ItemsSource.Cast<string>().ToArray());
+                Func<Orientation> panel = () => host.Invoke(() => ((WrapPanel)VisualTreeHelper.GetChild(host.Find("PART_ItemsControl"), 0)).Orientation);
                 host.Invoke(() => block.Text = "Rhodes, Kos");
                 Assert.Equal(new[] { "Rhodes,", "Kos" }, items());
                 host.Invoke(() => block.Separator = ',');
                 Assert.Equal(new[] { "Rhodes", " Kos" }, items());
+                Assert.Equal(Orientation.Horizontal, panel());
+                host.Invoke(() => block.Orientation = Orientation.Vertical);
+                Assert.Equal(Orientation.Vertical, panel());
             }
         }
 
