@@ -20,22 +20,6 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
         }
 
         /// <summary>
-        /// A click on the map in the current tool's mode.
-        /// </summary>
-        public static void ClickMap(AppHost host, double x, double y)
-        {
-            host.Press("mapImageBox", x, y);
-            host.Release("mapImageBox", x, y);
-        }
-
-        public static void DragMap(AppHost host, double x1, double y1, double x2, double y2)
-        {
-            host.Press("mapImageBox", x1, y1);
-            host.Move("mapImageBox", x2, y2);
-            host.Release("mapImageBox", x2, y2);
-        }
-
-        /// <summary>
         /// The map's current extent, as the overview box holds it.
         /// </summary>
         public static Extent Extent(AppHost host)

@@ -41,7 +41,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = Atlas.Start(site))
             {
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
 
                 string page = host.Dump();
                 Assert.Contains("selectedIdentifyText \"RESULTS FOR 'ATHENS'\"", page);
@@ -56,7 +56,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
                 // Filling the grids selects their first rows, which opens nothing.
                 Assert.Empty(host.Navigations);
 
-                Atlas.ClickMap(host, 10, 10);
+                AtlasSite.ClickMap(host, 10, 10);
 
                 Assert.False(Atlas.IsVisible(host, "IdentifyGrid"));
                 Assert.False(Atlas.IsVisible(host, "pinImage"));
@@ -71,7 +71,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = Atlas.Start(site, lang))
             {
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
 
                 host.Select("historicalDataGrid", 0);
                 host.Select("photoDataGrid", 0);
@@ -92,12 +92,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
                 // Towers: Aigosthena (23.235E 38.15N) is on the map, at pixel 89,166.
                 host.Click("CategoriesBox[3]");
                 Assert.Single(host.Messages);
-                Atlas.ClickMap(host, 89, 166);
+                AtlasSite.ClickMap(host, 89, 166);
                 Assert.Contains("RESULTS FOR 'AIGOSTHENA'", host.Dump());
 
                 // Settlements off: the click on Athens finds the Parthenon next to it.
                 host.Click("CategoriesBox[4]");
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
                 string page = host.Dump();
                 Assert.Contains("[4] ToggleButton [ ] \"Settlements\"", page);
                 Assert.Contains("RESULTS FOR 'PARTHENON'", page);
@@ -110,7 +110,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = Atlas.Start(site))
             {
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
 
                 host.Click("TimesGrid[12]");
 
@@ -129,7 +129,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             {
                 double resolution = Atlas.Resolution(host);
                 host.Click("panImage");
-                Atlas.DragMap(host, 100, 100, 200, 150);
+                AtlasSite.DragMap(host, 100, 100, 200, 150);
 
                 Point centre = Atlas.Centre(host);
                 Assert.Equal(23.7 - 100 * resolution, centre.X, 6);
@@ -169,7 +169,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
                 host.Click("centerButtonCanvas");
                 Assert.Equal(new Point(23.7, 38), Atlas.Centre(host));
 
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
                 host.Click("upButtonCanvas");
                 host.Click("centerButtonCanvas");
 
@@ -192,7 +192,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             {
                 double resolution = Atlas.Resolution(host);
                 host.Click(tool);
-                Atlas.DragMap(host, 100, 100, 300, 250);
+                AtlasSite.DragMap(host, 100, 100, 300, 250);
 
                 var mapBox = (MapBox)host.Find("mapBox");
                 Assert.Equal(scale, host.Invoke(() => mapBox.Scale));
@@ -277,7 +277,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = Atlas.Start(site))
             {
-                Atlas.ClickMap(host, 365, 259);
+                AtlasSite.ClickMap(host, 365, 259);
 
                 host.Click("languageTextBlock");
 

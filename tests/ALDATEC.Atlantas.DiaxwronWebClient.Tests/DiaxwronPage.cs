@@ -51,22 +51,6 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
         }
 
         /// <summary>
-        /// A click on the map in its current mode.
-        /// </summary>
-        public static void ClickMap(AppHost host, double x, double y)
-        {
-            host.Press("mapImageBox", x, y);
-            host.Release("mapImageBox", x, y);
-        }
-
-        public static void DragMap(AppHost host, double x1, double y1, double x2, double y2)
-        {
-            host.Press("mapImageBox", x1, y1);
-            host.Move("mapImageBox", x2, y2);
-            host.Release("mapImageBox", x2, y2);
-        }
-
-        /// <summary>
         /// Where the map box pins the selected place.
         /// </summary>
         public static Point Pin(AppHost host)

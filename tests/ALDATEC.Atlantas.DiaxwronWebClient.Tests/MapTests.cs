@@ -20,7 +20,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var host = DiaxwronPage.Start(site))
             {
                 // Athens (350, 257) is nearer to the click than the Parthenon (349, 260).
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
 
                 Assert.Equal(new[] { "'ATHENS'", "Name", "Athens", "Category", "Settlements", "Period", "Classical Period", "Region", "Attica", "Population", "about 100,000" },
                     DiaxwronPage.Texts(host, "selectedIdentifyText").Concat(DiaxwronPage.Texts(host, "metaDataGrid")));
@@ -40,7 +40,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = DiaxwronPage.Start(site))
             {
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
                 Assert.Empty(host.Navigations);
 
                 host.Select("historicalDataGrid", 0);
@@ -57,10 +57,10 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var host = DiaxwronPage.Start(site))
             {
                 var mapBox = (MapBox)host.Find("mapBox");
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
 
                 host.Click("panRect");
-                DiaxwronPage.DragMap(host, 100, 100, 130, 120);
+                AtlasSite.DragMap(host, 100, 100, 130, 120);
                 Assert.Equal(new Point(380, 277), DiaxwronPage.Pin(host));
                 // The arrows move by a quarter of the map: 125 pixels up, 175 pixels to the right.
                 host.Click("upButtonCanvas");
@@ -78,11 +78,11 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
                 Assert.Equal(1258334, host.Invoke(() => mapBox.Scale));
                 // A box a fifth of the map's height asks for a fifth of the scale; 291,670 is the closest.
                 host.Click("zoomInRect");
-                DiaxwronPage.DragMap(host, 300, 200, 400, 300);
+                AtlasSite.DragMap(host, 300, 200, 400, 300);
                 Assert.Equal(291670, host.Invoke(() => mapBox.Scale));
                 Assert.Contains("Rectangle scale6Rectangle fill=#FF777777", host.Dump());
                 host.Click("zoomOutRect");
-                DiaxwronPage.DragMap(host, 300, 200, 400, 300);
+                AtlasSite.DragMap(host, 300, 200, 400, 300);
                 Assert.Equal(1500000, host.Invoke(() => mapBox.Scale));
                 Assert.Equal(new Point(350, 250), DiaxwronPage.Pin(host));
             }
@@ -94,7 +94,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = DiaxwronPage.Start(site))
             {
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
 
                 host.Click("queryTextBlock");
 

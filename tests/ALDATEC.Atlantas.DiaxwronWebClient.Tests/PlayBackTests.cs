@@ -51,7 +51,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var host = DiaxwronPage.Start(site))
             {
                 var playBack = PlayBack(host);
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
 
                 host.Click("StartTransitionGrid");
                 DiaxwronPage.RunUntil(host, () => playBack.IsStopped);
@@ -69,7 +69,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
             using (var site = new AtlasSite())
             using (var host = DiaxwronPage.Start(site))
             {
-                DiaxwronPage.ClickMap(host, 350, 255);
+                AtlasSite.ClickMap(host, 350, 255);
 
                 host.Click("TimeMarkItemsControl[2]");
 

@@ -50,6 +50,22 @@ namespace ALDATEC.Atlantas.Tests
             return AppHost.Start(applicationType, source, initParams.Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p[1]), 1024, 768);
         }
 
+        /// <summary>
+        /// A click on a client's map (its mapImageBox) in the current tool's mode.
+        /// </summary>
+        public static void ClickMap(AppHost host, double x, double y)
+        {
+            host.Press("mapImageBox", x, y);
+            host.Release("mapImageBox", x, y);
+        }
+
+        public static void DragMap(AppHost host, double x1, double y1, double x2, double y2)
+        {
+            host.Press("mapImageBox", x1, y1);
+            host.Move("mapImageBox", x2, y2);
+            host.Release("mapImageBox", x2, y2);
+        }
+
         public void Dispose()
         {
             this.site.StopAsync().GetAwaiter().GetResult();
