@@ -20,10 +20,15 @@ namespace Silverlight.Hosting
     /// <summary>
     /// One running application (one per process at a time). Element paths: an x:Name, looked up
     /// in the whole tree (templates and user controls included); name[i] is the i-th item
-    /// container (or DataGrid row) of the items control name; a/b is b inside a.
+    /// container (or DataGrid row) of the items control name, or the i-th child of the panel name;
+    /// a/b is b inside a.
     /// </summary>
     public sealed class AppHost : IDisposable
     {
+        /// <summary>
+        /// How long Invoke and WaitIdle wait.
+        /// </summary>
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
         private static readonly object Gate = new object();
         internal static Uri PendingSource;
         private readonly UiContext context;
@@ -35,8 +40,6 @@ namespace Silverlight.Hosting
             this.Messages = new List<string>();
             this.Navigations = new List<string>();
             this.Evals = new List<string>();
-            this.NextMessageBoxResult = MessageBoxResult.OK;
-            this.Timeout = TimeSpan.FromSeconds(30);
         }
 
         internal static AppHost Current { get; private set; }
@@ -67,16 +70,6 @@ namespace Silverlight.Hosting
         public List<string> Navigations { get; private set; }
 
         public List<string> Evals { get; private set; }
-
-        /// <summary>
-        /// The answer of the next message box (then OK again).
-        /// </summary>
-        public MessageBoxResult NextMessageBoxResult { get; set; }
-
-        /// <summary>
-        /// How long Invoke and WaitIdle wait (30 s unless set).
-        /// </summary>
-        public TimeSpan Timeout { get; set; }
 
         /// <summary>
         /// Creates the Application subclass on a new UI thread with Host.Source set, raises Startup
@@ -171,13 +164,13 @@ namespace Silverlight.Hosting
                         done.Set();
                     }
                 });
-                var deadline = DateTime.UtcNow + this.Timeout;
+                var deadline = DateTime.UtcNow + Timeout;
                 while (!done.Wait(50))
                 {
                     this.ThrowIfStopped();
                     if (DateTime.UtcNow > deadline)
                     {
-                        throw new TimeoutException("The UI thread did not run the call within " + this.Timeout + ".");
+                        throw new TimeoutException("The UI thread did not run the call within " + Timeout + ".");
                     }
                 }
             }
@@ -194,12 +187,7 @@ namespace Silverlight.Hosting
         /// </summary>
         public void WaitIdle()
         {
-            this.WaitIdle(this.Timeout);
-        }
-
-        public void WaitIdle(TimeSpan timeout)
-        {
-            var deadline = DateTime.UtcNow + timeout;
+            var deadline = DateTime.UtcNow + Timeout;
             lock (this.context.Gate)
             {
                 while (!this.context.IsIdle && !this.context.Stopped)
@@ -207,7 +195,7 @@ namespace Silverlight.Hosting
                     var left = deadline - DateTime.UtcNow;
                     if (left <= TimeSpan.Zero)
                     {
-                        throw new TimeoutException("The application did not become idle within " + timeout + ".");
+                        throw new TimeoutException("The application did not become idle within " + Timeout + ".");
                     }
                     Monitor.Wait(this.context.Gate, left);
                 }
@@ -241,7 +229,7 @@ namespace Silverlight.Hosting
             this.context.Stop();
             if (this.thread != null && Thread.CurrentThread != this.thread)
             {
-                this.thread.Join(this.Timeout);
+                this.thread.Join(Timeout);
             }
             lock (Gate)
             {
@@ -381,12 +369,9 @@ namespace Silverlight.Hosting
             File.WriteAllBytes(file, data);
         }
 
-        internal MessageBoxResult ShowMessage(string caption, string text)
+        internal void ShowMessage(string caption, string text)
         {
             this.Record(this.Messages, "MessageBox", caption + ": " + text);
-            var result = this.NextMessageBoxResult;
-            this.NextMessageBoxResult = MessageBoxResult.OK;
-            return result;
         }
 
         internal void Record(List<string> list, string kind, string text)
@@ -407,7 +392,7 @@ namespace Silverlight.Hosting
             var handled = false;
             try
             {
-                handled = this.Application != null && this.Application.RaiseUnhandledException(exception);
+                handled = this.Application != null && this.Application.RaiseUnhandledException();
             }
             catch (Exception e)
             {

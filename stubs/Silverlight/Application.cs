@@ -24,14 +24,6 @@ namespace System.Windows
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
     {
-        public ApplicationUnhandledExceptionEventArgs(Exception ex, bool handled)
-        {
-            this.ExceptionObject = ex;
-            this.Handled = handled;
-        }
-
-        public Exception ExceptionObject { get; set; }
-
         public bool Handled { get; set; }
     }
 
@@ -124,10 +116,10 @@ namespace System.Windows
             }
         }
 
-        internal bool RaiseUnhandledException(Exception exception)
+        internal bool RaiseUnhandledException()
         {
             var handler = this.UnhandledException;
-            var args = new ApplicationUnhandledExceptionEventArgs(exception, false);
+            var args = new ApplicationUnhandledExceptionEventArgs();
             if (handler != null)
             {
                 handler(this, args);
@@ -150,15 +142,17 @@ namespace System.Windows
     }
 
     /// <summary>
-    /// Shows nothing: the host records and prints caption and text, and answers OK unless a test
-    /// set the next answer.
+    /// Shows nothing: the host records and prints caption and text, and the answer is OK.
     /// </summary>
     public static class MessageBox
     {
         public static MessageBoxResult Show(string messageText, string caption, MessageBoxButton button)
         {
-            var host = AppHost.Current;
-            return host == null ? MessageBoxResult.OK : host.ShowMessage(caption, messageText);
+            if (AppHost.Current != null)
+            {
+                AppHost.Current.ShowMessage(caption, messageText);
+            }
+            return MessageBoxResult.OK;
         }
     }
 

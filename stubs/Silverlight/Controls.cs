@@ -171,8 +171,6 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), null);
         public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), null);
-        public static readonly DependencyProperty RowSpanProperty = DependencyProperty.RegisterAttached("RowSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-        public static readonly DependencyProperty ColumnSpanProperty = DependencyProperty.RegisterAttached("ColumnSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
 
         public Grid()
         {
@@ -183,26 +181,6 @@ namespace System.Windows.Controls
         public RowDefinitionCollection RowDefinitions { get; private set; }
 
         public ColumnDefinitionCollection ColumnDefinitions { get; private set; }
-
-        public static int GetRow(FrameworkElement element)
-        {
-            return (int)element.GetValue(RowProperty);
-        }
-
-        public static void SetRow(FrameworkElement element, int value)
-        {
-            element.SetValue(RowProperty, value);
-        }
-
-        public static int GetColumn(FrameworkElement element)
-        {
-            return (int)element.GetValue(ColumnProperty);
-        }
-
-        public static void SetColumn(FrameworkElement element, int value)
-        {
-            element.SetValue(ColumnProperty, value);
-        }
     }
 
     public class Canvas : Panel
@@ -291,8 +269,6 @@ namespace System.Windows.Controls
             (d, e) => ((Control)d).OnTemplateChanged());
         public static readonly DependencyProperty IsEnabledProperty = DependencyProperty.Reg("IsEnabled", typeof(bool), typeof(Control), true);
         public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Reg("Background", typeof(Brush), typeof(Control));
-        public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Reg("Foreground", typeof(Brush), typeof(Control));
-        public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Reg("FontSize", typeof(double), typeof(Control), 11.0);
 
         internal FrameworkElement TemplateRoot;
         private bool templateApplied;
@@ -314,18 +290,6 @@ namespace System.Windows.Controls
         {
             get { return (Brush)this.GetValue(BackgroundProperty); }
             set { this.SetValue(BackgroundProperty, value); }
-        }
-
-        public Brush Foreground
-        {
-            get { return (Brush)this.GetValue(ForegroundProperty); }
-            set { this.SetValue(ForegroundProperty, value); }
-        }
-
-        public double FontSize
-        {
-            get { return (double)this.GetValue(FontSizeProperty); }
-            set { this.SetValue(FontSizeProperty, value); }
         }
 
         protected object DefaultStyleKey { get; set; }
@@ -433,18 +397,11 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Reg("Content", typeof(object), typeof(ContentControl), null,
             (d, e) => ((ContentControl)d).OnContentChanged(e.OldValue, e.NewValue));
-        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Reg("ContentTemplate", typeof(DataTemplate), typeof(ContentControl));
 
         public object Content
         {
             get { return this.GetValue(ContentProperty); }
             set { this.SetValue(ContentProperty, value); }
-        }
-
-        public DataTemplate ContentTemplate
-        {
-            get { return (DataTemplate)this.GetValue(ContentTemplateProperty); }
-            set { this.SetValue(ContentTemplateProperty, value); }
         }
 
         /// <summary>
@@ -552,8 +509,6 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty TextProperty = DependencyProperty.Reg("Text", typeof(string), typeof(TextBlock), string.Empty);
         public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Reg("FontSize", typeof(double), typeof(TextBlock), 11.0);
-        public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Reg("Foreground", typeof(Brush), typeof(TextBlock));
-        public static readonly DependencyProperty TextWrappingProperty = DependencyProperty.Reg("TextWrapping", typeof(TextWrapping), typeof(TextBlock), TextWrapping.NoWrap);
 
         public string Text
         {
@@ -565,18 +520,6 @@ namespace System.Windows.Controls
         {
             get { return (double)this.GetValue(FontSizeProperty); }
             set { this.SetValue(FontSizeProperty, value); }
-        }
-
-        public Brush Foreground
-        {
-            get { return (Brush)this.GetValue(ForegroundProperty); }
-            set { this.SetValue(ForegroundProperty, value); }
-        }
-
-        public TextWrapping TextWrapping
-        {
-            get { return (TextWrapping)this.GetValue(TextWrappingProperty); }
-            set { this.SetValue(TextWrappingProperty, value); }
         }
 
         internal override string Describe()
@@ -820,25 +763,12 @@ namespace System.Windows.Controls
     /// </summary>
     public class Expander : HeaderedContentControl
     {
-        public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Reg("IsExpanded", typeof(bool), typeof(Expander), false,
-            (d, e) => ((Expander)d).OnIsExpandedChanged((bool)e.NewValue));
-
-        public event RoutedEventHandler Expanded;
-        public event RoutedEventHandler Collapsed;
+        public static readonly DependencyProperty IsExpandedProperty = DependencyProperty.Reg("IsExpanded", typeof(bool), typeof(Expander), false);
 
         public bool IsExpanded
         {
             get { return (bool)this.GetValue(IsExpandedProperty); }
             set { this.SetValue(IsExpandedProperty, value); }
-        }
-
-        private void OnIsExpandedChanged(bool expanded)
-        {
-            var handler = expanded ? this.Expanded : this.Collapsed;
-            if (handler != null)
-            {
-                handler(this, new RoutedEventArgs { OriginalSource = this });
-            }
         }
 
         internal override void OnInput(InputKind kind, RoutedEventArgs e)
@@ -1071,17 +1001,15 @@ namespace System.Windows.Controls.Primitives
     }
 
     /// <summary>
-    /// A press starts a drag (IsDragging, DragStarted), moves raise DragDelta with the change
-    /// since the last one, the release ends it (DragCompleted).
+    /// A press starts a drag (IsDragging), moves raise DragDelta with the horizontal change since
+    /// the last one, the release ends it (DragCompleted).
     /// </summary>
     public class Thumb : Control
     {
         public static readonly DependencyProperty IsDraggingProperty = DependencyProperty.Reg("IsDragging", typeof(bool), typeof(Thumb));
 
-        private Point origin;
         private Point last;
 
-        public event DragStartedEventHandler DragStarted;
         public event DragDeltaEventHandler DragDelta;
         public event DragCompletedEventHandler DragCompleted;
 
@@ -1097,16 +1025,12 @@ namespace System.Windows.Controls.Primitives
             {
                 e.IsHandled = true;
                 this.CaptureMouse();
-                this.origin = this.last = position;
+                this.last = position;
                 this.SetValue(IsDraggingProperty, true);
-                if (this.DragStarted != null)
-                {
-                    this.DragStarted(this, new DragStartedEventArgs { OriginalSource = this });
-                }
             }
             else if (kind == InputKind.Move && this.IsDragging)
             {
-                var delta = new DragDeltaEventArgs(position.X - this.last.X, position.Y - this.last.Y) { OriginalSource = this };
+                var delta = new DragDeltaEventArgs(position.X - this.last.X) { OriginalSource = this };
                 this.last = position;
                 if (this.DragDelta != null)
                 {
@@ -1120,7 +1044,7 @@ namespace System.Windows.Controls.Primitives
                 this.SetValue(IsDraggingProperty, false);
                 if (this.DragCompleted != null)
                 {
-                    this.DragCompleted(this, new DragCompletedEventArgs(position.X - this.origin.X, position.Y - this.origin.Y, false) { OriginalSource = this });
+                    this.DragCompleted(this, new DragCompletedEventArgs { OriginalSource = this });
                 }
             }
             base.OnInput(kind, e);

@@ -34,14 +34,11 @@ namespace System.Windows
 
     public class DependencyPropertyChangedEventArgs : EventArgs
     {
-        internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+        internal DependencyPropertyChangedEventArgs(object oldValue, object newValue)
         {
-            this.Property = property;
             this.OldValue = oldValue;
             this.NewValue = newValue;
         }
-
-        public DependencyProperty Property { get; private set; }
 
         public object OldValue { get; private set; }
 
@@ -109,11 +106,6 @@ namespace System.Windows
                 }
             }
             return null;
-        }
-
-        public override string ToString()
-        {
-            return this.Name;
         }
     }
 
@@ -212,7 +204,7 @@ namespace System.Windows
             }
             if (dp.Callback != null)
             {
-                dp.Callback(this, new DependencyPropertyChangedEventArgs(dp, oldValue, newValue));
+                dp.Callback(this, new DependencyPropertyChangedEventArgs(oldValue, newValue));
             }
         }
     }

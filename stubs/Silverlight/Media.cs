@@ -54,16 +54,12 @@ namespace System.Windows.Media
 
     public sealed class SolidColorBrush : Brush
     {
-        public SolidColorBrush()
-        {
-        }
-
         public SolidColorBrush(Color color)
         {
             this.Color = color;
         }
 
-        public Color Color { get; set; }
+        public Color Color { get; private set; }
 
         public override string ToString()
         {

@@ -1,8 +1,6 @@
 // Stand-in for the Silverlight runtime: value types, enumerations, event arguments and delegates of
 // System.Windows, System.Windows.Input and System.Windows.Controls.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 
 namespace System.Windows
 {
@@ -35,12 +33,6 @@ namespace System.Windows
         Star
     }
 
-    public enum TextWrapping
-    {
-        Wrap = 1,
-        NoWrap = 2
-    }
-
     public struct Point
     {
         public Point(double x, double y)
@@ -53,11 +45,6 @@ namespace System.Windows
         public double X { get; set; }
 
         public double Y { get; set; }
-
-        public override string ToString()
-        {
-            return FormattableString.Invariant($"{this.X},{this.Y}");
-        }
     }
 
     public struct Size
@@ -172,13 +159,10 @@ namespace System.Windows
 
     public class SizeChangedEventArgs : RoutedEventArgs
     {
-        internal SizeChangedEventArgs(Size previousSize, Size newSize)
+        internal SizeChangedEventArgs(Size newSize)
         {
-            this.PreviousSize = previousSize;
             this.NewSize = newSize;
         }
-
-        public Size PreviousSize { get; private set; }
 
         public Size NewSize { get; private set; }
     }
@@ -230,23 +214,11 @@ namespace System.Windows.Input
     public class MouseWheelEventArgs : MouseEventArgs
     {
         public int Delta { get; internal set; }
-
-        public bool Handled
-        {
-            get { return this.IsHandled; }
-            set { this.IsHandled = value; }
-        }
     }
 
     public class KeyEventArgs : RoutedEventArgs
     {
         public Key Key { get; internal set; }
-
-        public bool Handled
-        {
-            get { return this.IsHandled; }
-            set { this.IsHandled = value; }
-        }
     }
 
     public delegate void MouseEventHandler(object sender, MouseEventArgs e);
@@ -298,15 +270,6 @@ namespace System.Windows.Controls
 
     public class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems)
-        {
-            this.RemovedItems = removedItems;
-            this.AddedItems = addedItems;
-        }
-
-        public IList AddedItems { get; private set; }
-
-        public IList RemovedItems { get; private set; }
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
@@ -320,40 +283,19 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Controls.Primitives
 {
-    public class DragStartedEventArgs : RoutedEventArgs
-    {
-    }
-
     public class DragDeltaEventArgs : RoutedEventArgs
     {
-        public DragDeltaEventArgs(double horizontalChange, double verticalChange)
+        internal DragDeltaEventArgs(double horizontalChange)
         {
             this.HorizontalChange = horizontalChange;
-            this.VerticalChange = verticalChange;
         }
 
         public double HorizontalChange { get; private set; }
-
-        public double VerticalChange { get; private set; }
     }
 
     public class DragCompletedEventArgs : RoutedEventArgs
     {
-        public DragCompletedEventArgs(double horizontalChange, double verticalChange, bool canceled)
-        {
-            this.HorizontalChange = horizontalChange;
-            this.VerticalChange = verticalChange;
-            this.Canceled = canceled;
-        }
-
-        public double HorizontalChange { get; private set; }
-
-        public double VerticalChange { get; private set; }
-
-        public bool Canceled { get; private set; }
     }
-
-    public delegate void DragStartedEventHandler(object sender, DragStartedEventArgs e);
 
     public delegate void DragDeltaEventHandler(object sender, DragDeltaEventArgs e);
 

@@ -187,7 +187,6 @@ namespace System.Windows
         internal Dictionary<string, object> OwnScope;
         internal Dictionary<string, object> Scope;
         internal Dictionary<string, object> TemplateScope;
-        internal DependencyObject TemplatedParent;
         internal bool IsLoaded;
         internal Size LastSize;
         private ResourceDictionary resources;
@@ -196,11 +195,6 @@ namespace System.Windows
         public event SizeChangedEventHandler SizeChanged;
 
         public string Name { get; set; }
-
-        public DependencyObject Parent
-        {
-            get { return this.VisualParent; }
-        }
 
         public double Width
         {
@@ -417,12 +411,11 @@ namespace System.Windows
             var size = new Size(this.ActualWidth, this.ActualHeight);
             if (size.Width != this.LastSize.Width || size.Height != this.LastSize.Height)
             {
-                var previous = this.LastSize;
                 this.LastSize = size;
                 var handler = this.SizeChanged;
                 if (handler != null)
                 {
-                    handler(this, new SizeChangedEventArgs(previous, size));
+                    handler(this, new SizeChangedEventArgs(size));
                 }
             }
         }
@@ -442,12 +435,6 @@ namespace System.Windows.Media
         public static DependencyObject GetChild(DependencyObject reference, int childIndex)
         {
             return ((UIElement)reference).VisualChildren[childIndex];
-        }
-
-        public static DependencyObject GetParent(DependencyObject reference)
-        {
-            var element = reference as UIElement;
-            return element == null ? null : element.VisualParent;
         }
     }
 }

@@ -60,18 +60,15 @@ namespace System.Net
         }
     }
 
+    /// <summary>
+    /// Raised once, when the whole body has arrived (100 percent).
+    /// </summary>
     public class DownloadProgressChangedEventArgs : ProgressChangedEventArgs
     {
-        internal DownloadProgressChangedEventArgs(long received, long total)
-            : base(total > 0 ? (int)(received * 100 / total) : 100, null)
+        internal DownloadProgressChangedEventArgs()
+            : base(100, null)
         {
-            this.BytesReceived = received;
-            this.TotalBytesToReceive = total;
         }
-
-        public long BytesReceived { get; private set; }
-
-        public long TotalBytesToReceive { get; private set; }
     }
 
     public class WebClient
@@ -145,7 +142,7 @@ namespace System.Net
                 {
                     if (data != null && this.DownloadProgressChanged != null)
                     {
-                        this.DownloadProgressChanged(this, new DownloadProgressChangedEventArgs(data.Length, data.Length));
+                        this.DownloadProgressChanged(this, new DownloadProgressChangedEventArgs());
                     }
                     complete(data == null ? default(T) : read(data), error);
                 }, null);

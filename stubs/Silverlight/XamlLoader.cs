@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
@@ -56,10 +55,7 @@ namespace System.Windows
             "System.Windows", "System.Windows.Controls", "System.Windows.Controls.Primitives", "System.Windows.Shapes",
             "System.Windows.Media", "System.Windows.Media.Imaging", "System.Windows.Data"
         };
-        private static readonly string[] StandInAssemblies =
-        {
-            "System.Windows", "System.Windows.Controls", "System.Windows.Controls.Data", "System.Windows.Controls.Toolkit", "System.Windows.Data"
-        };
+        private static readonly string[] StandInAssemblies = { "System.Windows.Controls.Data", "System.Windows.Controls.Toolkit" };
         private static readonly Dictionary<Assembly, ResourceDictionary> Themes = new Dictionary<Assembly, ResourceDictionary>();
 
         private readonly object root;
@@ -188,13 +184,9 @@ namespace System.Windows
             this.parents.Add(value);
             try
             {
-                if (framework != null)
+                if (framework != null && instance != null)
                 {
-                    if (instance != null)
-                    {
-                        framework.OwnScope = this.scope;
-                    }
-                    framework.TemplatedParent = this.templatedParent;
+                    framework.OwnScope = this.scope;
                 }
                 var name = (string)element.Attribute(X + "Name");
                 if (name != null && instance == null)
@@ -303,10 +295,6 @@ namespace System.Windows
 
         private object MarkupValue(string text, XElement element)
         {
-            if (text.StartsWith("{}", StringComparison.Ordinal))
-            {
-                return text.Substring(2);
-            }
             return text.StartsWith("{", StringComparison.Ordinal) ? this.Extension(text, element) : text;
         }
 
@@ -450,7 +438,7 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// {Binding Path, Mode=, Converter=, ConverterParameter=, Source=, RelativeSource=},
+        /// {Binding Path, Mode=, Converter=, Source=, RelativeSource=},
         /// {RelativeSource AncestorType=T}, {StaticResource key} and {TemplateBinding Property}.
         /// </summary>
         private object Extension(string text, XElement element)
@@ -488,9 +476,6 @@ namespace System.Windows
                                 break;
                             case "Converter":
                                 binding.Converter = (IValueConverter)value;
-                                break;
-                            case "ConverterParameter":
-                                binding.ConverterParameter = value;
                                 break;
                             case "Source":
                                 binding.Source = value;
@@ -607,7 +592,7 @@ namespace System.Windows
             }
             if (t == typeof(double))
             {
-                return text == "Auto" ? double.NaN : double.Parse(text, invariant);
+                return double.Parse(text, invariant);
             }
             if (t == typeof(Thickness))
             {
@@ -620,10 +605,6 @@ namespace System.Windows
                     : text.EndsWith("*", StringComparison.Ordinal) ? new GridLength(text == "*" ? 1 : double.Parse(text.TrimEnd('*'), invariant), GridUnitType.Star)
                     : new GridLength(double.Parse(text, invariant), GridUnitType.Pixel);
             }
-            if (t == typeof(Color))
-            {
-                return ParseColor(text);
-            }
             if (t == typeof(Brush) || t == typeof(SolidColorBrush))
             {
                 return new SolidColorBrush(ParseColor(text));
@@ -635,14 +616,6 @@ namespace System.Windows
             if (t == typeof(ImageSource) || t == typeof(BitmapImage))
             {
                 return new BitmapImage(new Uri(text, UriKind.RelativeOrAbsolute));
-            }
-            if (t == typeof(Cursor))
-            {
-                return typeof(Cursors).GetField(text).GetValue(null);
-            }
-            if (t == typeof(TimeSpan))
-            {
-                return TimeSpan.Parse(text, invariant);
             }
             if (t == typeof(Type) && loader != null)
             {
@@ -662,10 +635,6 @@ namespace System.Windows
             if (text.StartsWith("#", StringComparison.Ordinal))
             {
                 var hex = uint.Parse(text.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                if (text.Length == 7)
-                {
-                    hex |= 0xFF000000;
-                }
                 return Color.FromArgb((byte)(hex >> 24), (byte)(hex >> 16), (byte)(hex >> 8), (byte)hex);
             }
             var known = System.Drawing.Color.FromName(text);
