@@ -40,6 +40,7 @@ namespace Silverlight.Hosting
             this.Messages = new List<string>();
             this.Navigations = new List<string>();
             this.Evals = new List<string>();
+            this.NextMessageBoxResult = MessageBoxResult.OK;
         }
 
         internal static AppHost Current { get; private set; }
@@ -63,6 +64,11 @@ namespace Silverlight.Hosting
         /// Message boxes shown, as "caption: text".
         /// </summary>
         public List<string> Messages { get; private set; }
+
+        /// <summary>
+        /// The answer of the next message box (then OK again).
+        /// </summary>
+        public MessageBoxResult NextMessageBoxResult { get; set; }
 
         /// <summary>
         /// HtmlPage.Window.Navigate calls, as "uri" or "uri target".
@@ -369,9 +375,12 @@ namespace Silverlight.Hosting
             File.WriteAllBytes(file, data);
         }
 
-        internal void ShowMessage(string caption, string text)
+        internal MessageBoxResult ShowMessage(string caption, string text)
         {
             this.Record(this.Messages, "MessageBox", caption + ": " + text);
+            var result = this.NextMessageBoxResult;
+            this.NextMessageBoxResult = MessageBoxResult.OK;
+            return result;
         }
 
         internal void Record(List<string> list, string kind, string text)

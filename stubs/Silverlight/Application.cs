@@ -142,17 +142,14 @@ namespace System.Windows
     }
 
     /// <summary>
-    /// Shows nothing: the host records and prints caption and text, and the answer is OK.
+    /// Shows nothing: the host records and prints caption and text, and the answer is OK unless a
+    /// test set the host's next answer.
     /// </summary>
     public static class MessageBox
     {
         public static MessageBoxResult Show(string messageText, string caption, MessageBoxButton button)
         {
-            if (AppHost.Current != null)
-            {
-                AppHost.Current.ShowMessage(caption, messageText);
-            }
-            return MessageBoxResult.OK;
+            return AppHost.Current == null ? MessageBoxResult.OK : AppHost.Current.ShowMessage(caption, messageText);
         }
     }
 

@@ -55,6 +55,8 @@ namespace System.Windows.Data
 
         public IValueConverter Converter { get; set; }
 
+        public object ConverterParameter { get; set; }
+
         public object Source { get; set; }
 
         public RelativeSource RelativeSource { get; set; }
@@ -147,7 +149,7 @@ namespace System.Windows.Data
                 }
                 if (this.Binding.Converter != null)
                 {
-                    value = this.Binding.Converter.Convert(value, this.property.PropertyType, null, CultureInfo.CurrentCulture);
+                    value = this.Binding.Converter.Convert(value, this.property.PropertyType, this.Binding.ConverterParameter, CultureInfo.CurrentCulture);
                 }
                 value = ConvertTo(value, this.property.PropertyType);
                 if (value == DependencyProperty.UnsetValue)
@@ -176,7 +178,7 @@ namespace System.Windows.Data
             }
             if (this.Binding.Converter != null)
             {
-                value = this.Binding.Converter.ConvertBack(value, this.lastProperty.PropertyType, null, CultureInfo.CurrentCulture);
+                value = this.Binding.Converter.ConvertBack(value, this.lastProperty.PropertyType, this.Binding.ConverterParameter, CultureInfo.CurrentCulture);
             }
             this.Updating = true;
             try

@@ -438,7 +438,7 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// {Binding Path, Mode=, Converter=, Source=, RelativeSource=},
+        /// {Binding Path, Mode=, Converter=, ConverterParameter=, Source=, RelativeSource=},
         /// {RelativeSource AncestorType=T}, {StaticResource key} and {TemplateBinding Property}.
         /// </summary>
         private object Extension(string text, XElement element)
@@ -476,6 +476,9 @@ namespace System.Windows
                                 break;
                             case "Converter":
                                 binding.Converter = (IValueConverter)value;
+                                break;
+                            case "ConverterParameter":
+                                binding.ConverterParameter = value;
                                 break;
                             case "Source":
                                 binding.Source = value;

@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Input;
 using ALDATEC.Atlantas.Tests;
 using Xunit;
@@ -130,8 +131,10 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
             }
         }
 
-        [Fact]
-        public void AServiceFailureShowsTheErrorAndOkRestartsThePageAfterCleaningUpTheSession()
+        [Theory]
+        [InlineData(MessageBoxResult.OK)]
+        [InlineData(MessageBoxResult.Cancel)]
+        public void AServiceFailureShowsTheErrorAndOkRestartsThePageAfterCleaningUpTheSessionWhileCancelStays(MessageBoxResult answer)
         {
             using (var site = new AtlasSite())
             using (var host = Atlas.Start(site))
@@ -139,11 +142,14 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
                 string session = host.Invoke(() => App.Instance.SessionID.ToString());
                 site.Dispose();
 
+                host.NextMessageBoxResult = answer;
                 host.Click("upButtonCanvas");
 
                 Assert.Equal(new[] { "Error: An error occured while communicating with the server." }, host.Messages);
-                Assert.Equal(new[] { "document.getElementById('cleanUpFrame').src='../Cleanup.aspx?sessionID=" + session + "';" }, host.Evals);
-                Assert.Equal(new[] { site.Address + "Atlantas.aspx?lang=en-US" }, host.Navigations);
+                bool restarts = answer == MessageBoxResult.OK;
+                Assert.Equal(restarts ? new[] { "document.getElementById('cleanUpFrame').src='../Cleanup.aspx?sessionID=" + session + "';" } : new string[0], host.Evals);
+                Assert.Equal(restarts ? new[] { site.Address + "Atlantas.aspx?lang=en-US" } : new string[0], host.Navigations);
+                Assert.True(host.IsRunning);
             }
         }
 
