@@ -1,10 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using ALDATEC.Atlantas.Tests;
+using Braravel.Commons.Silverlight.ExtensionMethods;
 using Braravel.Controls.Silverlight;
 using Silverlight.Hosting;
 using Xunit;
@@ -35,19 +34,11 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient.Tests
         /// </summary>
         public static string[] Texts(AppHost host, string path)
         {
-            return host.Invoke(() => Descendants(host.Find(path)).OfType<TextBlock>().Select(t => t.Text).ToArray());
-        }
-
-        private static IEnumerable<DependencyObject> Descendants(DependencyObject element)
-        {
-            yield return element;
-            for (var i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            return host.Invoke(() =>
             {
-                foreach (var descendant in Descendants(VisualTreeHelper.GetChild(element, i)))
-                {
-                    yield return descendant;
-                }
-            }
+                UIElement element = host.Find(path);
+                return new[] { element }.Concat(element.GetChildren<UIElement>()).OfType<TextBlock>().Select(t => t.Text).ToArray();
+            });
         }
 
         /// <summary>
