@@ -46,12 +46,15 @@ namespace Braravel.Commons.Silverlight.Controls {
         }
 
         /// <summary>
-        /// Downloads only when the HTML bridge is enabled. Otherwise setting ImageUri leaves Image
-        /// unchanged. An earlier download is not cancelled, so a slower reply for an old URI can
+        /// A null ImageUri clears Image. Downloads only when the HTML bridge is enabled. Otherwise
+        /// setting ImageUri leaves Image unchanged. An earlier download is not cancelled, so a slower reply for an old URI can
         /// still overwrite Image.
         /// </summary>
         protected virtual void OnImageUriChanged(Uri oldValue, Uri newValue) {
-            if (HtmlPage.IsEnabled) {
+            if (newValue == null) {
+                Image = null;
+            }
+            else if (HtmlPage.IsEnabled) {
                 CreateWebClient().OpenReadAsync(newValue);
             }
         }

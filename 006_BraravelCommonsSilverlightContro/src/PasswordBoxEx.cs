@@ -63,8 +63,9 @@ namespace Braravel.Commons.Silverlight.Controls {
         public override void OnApplyTemplate() {
             base.OnApplyTemplate();
 
-            // Password set before the template is applied is not copied into the new box here.
+            // Password set before the template is applied is copied into the new box.
             PasswordBox = GetTemplateChild(ElementPasswordBoxName) as PasswordBox;
+            OnPasswordChanged(null, Password);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace Braravel.Commons.Silverlight.Controls
 
         protected virtual void OnSearchTextBoxKeyDown(object sender, KeyEventArgs e)
         {
-            if (Key.Enter == e.Key) this.Searching(this, new ValueEventArgs<string>(this.SearchText));
+            if (Key.Enter == e.Key && !string.IsNullOrEmpty(this.SearchText)) this.Searching(this, new ValueEventArgs<string>(this.SearchText));
             if (Key.Escape == e.Key) this.SearchText = "";
         }
 

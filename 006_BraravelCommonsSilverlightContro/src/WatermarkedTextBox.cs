@@ -33,16 +33,16 @@ namespace Braravel.Commons.Silverlight.Controls {
 
         #region Control overrrides
         public override void OnApplyTemplate() {
-            // Every template application resets Text to the placeholder, replacing any text set
-            // earlier.
-            Text = DefaultText;
+            // Only an empty box shows the placeholder. Text set earlier is kept.
+            if (string.IsNullOrEmpty(Text)) {
+                Text = DefaultText;
+            }
             base.OnApplyTemplate();
         }
 
         protected override void OnGotFocus(RoutedEventArgs e) {
-            // The match ignores case, so user text that equals the placeholder except for case is
-            // also cleared on focus.
-            if (string.Equals(Text, DefaultText, StringComparison.OrdinalIgnoreCase)) {
+            // Only the placeholder itself is cleared on focus.
+            if (string.Equals(Text, DefaultText, StringComparison.Ordinal)) {
                 Text = string.Empty;
             }
             base.OnGotFocus(e);
@@ -60,7 +60,7 @@ namespace Braravel.Commons.Silverlight.Controls {
 
         private void OnWatermarkedTextBoxTextChanged(object sender, TextChangedEventArgs e) {
             // only trigger the watermarked text changed event if the current text has changed and is no longer the default text
-            if (!string.Equals(Text, DefaultText, StringComparison.OrdinalIgnoreCase)) {
+            if (!string.Equals(Text, DefaultText, StringComparison.Ordinal)) {
                 watermarkedTextChanged(this, e);
             }
         }

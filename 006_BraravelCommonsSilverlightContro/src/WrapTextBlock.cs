@@ -89,10 +89,6 @@ namespace Braravel.Commons.Silverlight.Controls {
         }
 
 
-        /// <summary>
-        /// Text set before the template is applied is not shown, because OnApplyTemplate does not
-        /// call this.
-        /// </summary>
         protected virtual void OnTextChanged(string oldValue, string newValue) {
             UpdateItemsSource(newValue, Separator);
         }
@@ -103,12 +99,11 @@ namespace Braravel.Commons.Silverlight.Controls {
 
         /// <summary>
         /// Skipped while the template part is missing. Split keeps empty entries, so two separators
-        /// in a row produce an empty item.
+        /// in a row produce an empty item. A null text shows no items.
         /// </summary>
         protected virtual void UpdateItemsSource(string text, char separator) {
             if (ItemsControl != null) {
-                // A null text throws here.
-                ItemsControl.ItemsSource = text.Split(separator);
+                ItemsControl.ItemsSource = text == null ? null : text.Split(separator);
             }
         }
 
@@ -118,6 +113,8 @@ namespace Braravel.Commons.Silverlight.Controls {
             // A template without PART_ItemsControl leaves this null, so text updates then do
             // nothing.
             ItemsControl = GetTemplateChild(ElementItemsControlName) as ItemsControl;
+            // Text set before the template was applied is shown now.
+            UpdateItemsSource(Text, Separator);
         }
     }
 }

@@ -75,9 +75,9 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
                     context.Response.Close();
                 });
                 var events = new List<string>();
+                var box = (ImageBox)host.Application.RootVisual;
                 host.Invoke(() =>
                 {
-                    var box = (ImageBox)host.Application.RootVisual;
                     box.ErrorImage = new BitmapImage(new Uri("error.png", UriKind.Relative));
                     box.DownloadCompleted += (s, e) => events.Add("DownloadCompleted");
                     box.ImageFailed += (s, e) => events.Add("ImageFailed");
@@ -86,6 +86,8 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
                 host.WaitIdle();
                 Assert.Equal(new[] { raised }, events);
                 Assert.Contains(shown, host.Dump());
+                host.Invoke(() => box.ImageUri = null);
+                Assert.Null(host.Invoke(() => box.Image));
             }
         }
 
@@ -136,6 +138,8 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
                 });
                 Assert.Equal(new[] { (0.0, 0.25), (0.25, 0.5) }, changes);
                 Assert.Equal(0.5, host.Invoke(() => slider.Value));
+                host.Invoke(() => slider.Value = 0.55);
+                Assert.Equal(0.5, host.Invoke(() => slider.Value));
             }
         }
 
@@ -164,7 +168,11 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
                 host.Press("HorizontalThumb", 0, 0);
                 host.Invoke(() => slider.Value = 3);
                 host.Release("HorizontalThumb", 0, 0);
-                Assert.Equal(new[] { "adjusting 3", "adjusted 3" }, events);
+                host.Press("HorizontalThumb", 0, 0);
+                host.Invoke(() => slider.Value = 4);
+                host.Release("slider", 0, 0);
+                host.Invoke(() => slider.Value = 5);
+                Assert.Equal(new[] { "adjusting 3", "adjusted 3", "adjusting 4", "adjusted 4", "adjusted 5" }, events);
             }
         }
 
@@ -211,6 +219,27 @@ namespace Braravel.Commons.Silverlight.Controls.Tests
                 Assert.Equal(Orientation.Horizontal, panel());
                 host.Invoke(() => block.Orientation = Orientation.Vertical);
                 Assert.Equal(Orientation.Vertical, panel());
+                host.Invoke(() => block.Text = null);
+                Assert.Null(host.Invoke(() => ((ItemsControl)host.Find("PART_ItemsControl")).ItemsSource));
+            }
+        }
+
+        [Fact]
+        public void PasswordWrapAndWatermarkedBoxesShowTextSetBeforeTheirTemplateIsApplied()
+        {
+            using (var host = AppHost.Show(typeof(StackPanel), 300, 90))
+            {
+                host.Invoke(() =>
+                {
+                    var children = ((Panel)host.Application.RootVisual).Children;
+                    children.Add(new PasswordBoxEx { Password = "secret" });
+                    children.Add(new WrapTextBlock { Text = "Rhodes Kos" });
+                    children.Add(new WatermarkedTextBox { Name = "box", Text = "Rhodes" });
+                });
+                host.WaitIdle();
+                Assert.Equal("secret", host.Invoke(() => ((PasswordBox)host.Find("PART_PasswordBox")).Password));
+                Assert.Equal(new[] { "Rhodes", "Kos" }, host.Invoke(() => ((ItemsControl)host.Find("PART_ItemsControl")).ItemsSource.Cast<string>().ToArray()));
+                Assert.Equal("Rhodes", host.Invoke(() => ((TextBox)host.Find("box")).Text));
             }
         }
 

@@ -34,8 +34,8 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
             // that.
             HookOnTemplateThumbs();
 
-            // Each call to OnApplyTemplate attaches the handler again, so a re-applied template
-            // raises the events once per application.
+            // Detached first, so a re-applied template does not raise the events twice.
+            ValueChanged -= new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
             ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
         }
 

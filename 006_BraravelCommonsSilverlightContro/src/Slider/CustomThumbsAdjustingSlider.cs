@@ -20,10 +20,9 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
 
             HorizontalThumb.MouseLeftButtonDown += Thumb_OnMouseLeftButtonDown;
             VerticalThumb.MouseLeftButtonDown += Thumb_OnMouseLeftButtonDown;
-            // A release only counts if it happens over the thumb. Otherwise IsAdjusting stays true
-            // until the next release there.
-            HorizontalThumb.MouseLeftButtonUp += (sender, e) => NotifyThumbDragComplete();
-            VerticalThumb.MouseLeftButtonUp += (sender, e) => NotifyThumbDragComplete();
+            // The pressed thumb captures the mouse, so the release reaches it wherever it happens.
+            HorizontalThumb.MouseLeftButtonUp += (sender, e) => { ((UIElement)sender).ReleaseMouseCapture(); NotifyThumbDragComplete(); };
+            VerticalThumb.MouseLeftButtonUp += (sender, e) => { ((UIElement)sender).ReleaseMouseCapture(); NotifyThumbDragComplete(); };
         }
 
         protected void NotifyThumbDragComplete() {
@@ -33,6 +32,7 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
 
         private void Thumb_OnMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
             IsAdjusting = true;
+            ((UIElement)sender).CaptureMouse();
         }
 
         protected override bool IsThumbDragging() {

@@ -33,13 +33,14 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
                         // an int.
                         double value = (int)System.Math.Round(newValue / SmallChange) * SmallChange;
 
+                        // need to set value directly first to prevent other ValueChanged event invocations
+                        // from the templates being used.
+                        // set value without invoking ValueChanged event
+                        Value = value;
+
                         // CurrentValue starts at 0, so the first snap to 0 raises no notification.
-                        // Moves within the same step are also swallowed.
+                        // Moves within the same step snap back but are not notified.
                         if (value != CurrentValue) {
-                            // need to set value directly first to prevent other ValueChanged event invocations
-                            // from the templates being used.
-                            // set value without invoking ValueChanged event
-                            Value = value;
                             NotifyValueChanged(CurrentValue, value);
                             CurrentValue = value;
 
