@@ -174,10 +174,14 @@ namespace Braravel.Controls.Silverlight
 
             // && binds tighter than ||: the image snaps back if the move is within tolerance on
             // both axes, or always when ReturnToOriginalPositionAfterPan is set. In either case
-            // Panned is not raised.
+            // Panned is not raised, and Panning with a zero offset puts the pins back with the image.
             if (Math.Abs(deltaX) < MouseTolerance && Math.Abs(deltaY) < MouseTolerance || ReturnToOriginalPositionAfterPan)
             {
                 ReturnToOriginalPosition();
+
+                var handler = Panning;
+                if (handler != null)
+                    handler(this, new ImageBoxPanEventArgs());
             }
             else
             {

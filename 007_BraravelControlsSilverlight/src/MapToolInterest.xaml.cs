@@ -82,17 +82,16 @@ namespace Braravel.Controls.Silverlight
         }
 
         /// <summary>
-        /// Writes the check state to the selected list item, not to the item whose checkbox was
-        /// clicked; nothing happens while no item is selected.
+        /// Writes the check state to the item whose checkbox was clicked, whichever item is selected.
         /// </summary>
         private void CheckBox_Click(object sender, RoutedEventArgs e)
         {
-            if (tocListBox.SelectedItem == null)
+            if (((CheckBox) sender).DataContext == null)
                 return;
 
             var checkBox = (CheckBox) sender;
 
-            var tocAdapter = (TocAdapter) tocListBox.SelectedItem;
+            var tocAdapter = (TocAdapter) checkBox.DataContext;
 
             // The cast assumes the checkbox is two-state; a null IsChecked would throw here.
             tocAdapter.IsChecked = (bool) checkBox.IsChecked;

@@ -123,24 +123,31 @@ namespace Braravel.Controls.Silverlight.Tests
         }
 
         [Fact]
-        public void InterestSearchNeedsASelectedLayerAndACheckBoxClickWritesToTheSelectedLayer()
+        public void InterestSearchNeedsASelectedLayerAndACheckBoxClickWritesToItsOwnLayer()
         {
             using (var host = MapBoxTests.ShowExample())
             {
                 var interest = (MapInterest)host.Find("mapInterest");
                 var layers = new List<string>();
-                host.Invoke(() => interest.SearchButtonClicked += (s, e) => layers.Add(e.LayerName));
+                host.Invoke(() =>
+                {
+                    interest.SearchButtonClicked += (s, e) => layers.Add(e.LayerName);
+                    interest.TocAdapters.Add(new TocAdapter("VILLA", "Villas", null));
+                    interest.RefreshData();
+                });
                 host.Click("pointsOfInterestContentControl");
+                var added = (StackPanel)host.Find("mapInterest/tocListBox[2]");
+                Assert.Equal("Villas", host.Invoke(() => ((TextBlock)added.Children[2]).Text));
                 var search = (Button)host.Find("Search");
                 var enabledBefore = host.Invoke(() => search.IsEnabled);
 
-                host.Select("mapInterest/tocListBox", 1);
                 host.Click("mapInterest/tocListBox[0]/layerCheckBox");
+                host.Select("mapInterest/tocListBox", 1);
                 var enabledAfter = host.Invoke(() => search.IsEnabled);
                 host.Click("Search");
 
                 Assert.Equal(new[] { false, true }, new[] { enabledBefore, enabledAfter });
-                Assert.Equal(new[] { false, true }, host.Invoke(() => interest.TocAdapters.Select(a => a.IsChecked).ToArray()));
+                Assert.Equal(new[] { true, false, false }, host.Invoke(() => interest.TocAdapters.Select(a => a.IsChecked).ToArray()));
                 Assert.Equal(new[] { "TOWER" }, layers);
                 Assert.Equal(Visibility.Collapsed, host.Invoke(() => interest.Visibility));
             }
