@@ -67,8 +67,8 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
 
         public void Stop()
         {
-            // Clearing the timer detaches Tick and makes IsStopped true, which RestoreState
-            // depends on.
+            // Clearing the timer stops it, detaches Tick and makes IsStopped true, which
+            // RestoreState depends on.
             PlayBackTimer = null;                    
             RestoreState();
 

@@ -65,7 +65,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
         private DispatcherTimer playBackTimer;
 
         /// <summary>
-        /// The setter unhooks Tick from the old timer and hooks the new one with the current
+        /// The setter stops the old timer, unhooks its Tick and hooks the new one with the current
         /// Interval, so there is never more than one Tick handler.
         /// </summary>
         private DispatcherTimer PlayBackTimer
@@ -76,6 +76,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
             }
             set
             {
+                if (playBackTimer != null) playBackTimer.Stop();
                 if (playBackTimer != null) playBackTimer.Tick -= PlayBackTimer_OnTick;
                 
                 playBackTimer = value;

@@ -20,7 +20,8 @@ namespace ALDATEC.Atlantas.WebClient
 
             var t = page.Proxy.GetType();
 
-            // Declared first so the lambda can detach itself, making each subscription one-shot.
+            // Declared first so the lambda can detach itself, making each subscription one-shot. It
+            // detaches before the callback, so a callback that throws leaves no handler behind.
             EventHandler<T> handler = null; ;
             // Passed as the call's user state, so that the handler answers its own call only.
             var token = new object();
@@ -29,8 +30,8 @@ namespace ALDATEC.Atlantas.WebClient
             {
                 if (((AsyncCompletedEventArgs)(object)e).UserState != token) return;
                 page.IsProcessing = false;
-                callback(sender, e);
                 t.GetEvent(action + "Completed").RemoveEventHandler(page.Proxy, handler);
+                callback(sender, e);
             };
 
             t.GetEvent(action + "Completed").AddEventHandler(page.Proxy, handler);

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using ALDATEC.Atlantas.Tests;
 using Braravel.Controls.Silverlight;
@@ -289,6 +290,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient.Tests
                 Assert.Contains("selectedIdentifyText \"ΑΠΟΤΕΛΕΣΜΑΤΑ ΓΙΑ 'ΑΘΗΝΑ'\"", page);
                 Assert.Contains("[0] DataGridRow \"Αθήνα (κλασική εποχή)\"", page);
                 Assert.Equal("el-GR", host.Invoke(() => App.Instance.CurrentLanguage));
+
+                // Following the language keeps no business object alive.
+                var dropped = host.Invoke(() => new WeakReference(new ALDATEC.Atlantas.WebClient.MapManagerWebService.Time()));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.False(dropped.IsAlive);
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Xml.Serialization;
+using Braravel.Commons.Silverlight.Utility.Event;
 
 namespace ALDATEC.Atlantas.WebClient.MapManagerWebService
 {
@@ -67,7 +68,17 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService
         protected BusinessObject()
         {
             ISupportLocalization isp = Application.Current as ISupportLocalization;
-            isp.LanguageChanged += (sender, args) => OnLanguageChanged(args.Value);
+            // The application's event holds the object weakly, so it does not keep the object alive;
+            // once the object is collected, its handler detaches itself.
+            var self = new WeakReference(this);
+            EventHandler<ValueEventArgs<string>> handler = null;
+            handler = (sender, args) =>
+            {
+                var target = self.Target as BusinessObject;
+                if (target == null) isp.LanguageChanged -= handler;
+                else target.OnLanguageChanged(args.Value);
+            };
+            isp.LanguageChanged += handler;
         }
 
         protected virtual void OnLanguageChanged(String newLangId)
