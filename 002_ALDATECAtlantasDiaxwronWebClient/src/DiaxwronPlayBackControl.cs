@@ -76,8 +76,11 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
             }
             set
             {
-                if (playBackTimer != null) playBackTimer.Stop();
-                if (playBackTimer != null) playBackTimer.Tick -= PlayBackTimer_OnTick;
+                if (playBackTimer != null)
+                {
+                    playBackTimer.Stop();
+                    playBackTimer.Tick -= PlayBackTimer_OnTick;
+                }
                 
                 playBackTimer = value;
 

@@ -47,8 +47,8 @@ namespace Braravel.Commons.Silverlight.Controls {
 
         /// <summary>
         /// A null ImageUri clears Image. Downloads only when the HTML bridge is enabled. Otherwise
-        /// setting ImageUri leaves Image unchanged. An earlier download is not cancelled, so a slower reply for an old URI can
-        /// still overwrite Image.
+        /// setting ImageUri leaves Image unchanged. An earlier download is not cancelled, so a
+        /// slower reply for an old URI can still overwrite Image.
         /// </summary>
         protected virtual void OnImageUriChanged(Uri oldValue, Uri newValue) {
             if (newValue == null) {

@@ -86,10 +86,10 @@ namespace Braravel.Controls.Silverlight
         /// </summary>
         private void CheckBox_Click(object sender, RoutedEventArgs e)
         {
-            if (((CheckBox) sender).DataContext == null)
-                return;
-
             var checkBox = (CheckBox) sender;
+
+            if (checkBox.DataContext == null)
+                return;
 
             var tocAdapter = (TocAdapter) checkBox.DataContext;
 

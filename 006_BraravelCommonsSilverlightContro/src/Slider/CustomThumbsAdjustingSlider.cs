@@ -21,8 +21,8 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
             HorizontalThumb.MouseLeftButtonDown += Thumb_OnMouseLeftButtonDown;
             VerticalThumb.MouseLeftButtonDown += Thumb_OnMouseLeftButtonDown;
             // The pressed thumb captures the mouse, so the release reaches it wherever it happens.
-            HorizontalThumb.MouseLeftButtonUp += (sender, e) => { ((UIElement)sender).ReleaseMouseCapture(); NotifyThumbDragComplete(); };
-            VerticalThumb.MouseLeftButtonUp += (sender, e) => { ((UIElement)sender).ReleaseMouseCapture(); NotifyThumbDragComplete(); };
+            HorizontalThumb.MouseLeftButtonUp += Thumb_OnMouseLeftButtonUp;
+            VerticalThumb.MouseLeftButtonUp += Thumb_OnMouseLeftButtonUp;
         }
 
         protected void NotifyThumbDragComplete() {
@@ -33,6 +33,11 @@ namespace Braravel.Commons.Silverlight.Controls.Slider {
         private void Thumb_OnMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
             IsAdjusting = true;
             ((UIElement)sender).CaptureMouse();
+        }
+
+        private void Thumb_OnMouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
+            ((UIElement)sender).ReleaseMouseCapture();
+            NotifyThumbDragComplete();
         }
 
         protected override bool IsThumbDragging() {
