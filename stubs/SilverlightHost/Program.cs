@@ -20,7 +20,7 @@ namespace Silverlight.Hosting
   Starts the Application subclass of the client (or shows the control class given by --root) as the
   Silverlight plug-in would: Host.Source is the .xap address (default http://127.0.0.1:5080/ClientBin/<assembly>.xap),
   key=value pairs are the init parameters (e.g. lang=el-GR groupID=201), the root gets the size (default 1024x768).
-  Example: dotnet run --project stubs/SilverlightHost -- 001_ALDATECAtlantasAtlantasWebClient/bin/Debug/net10.0/ALDATEC.Atlantas.AtlantasWebClient.dll --source http://127.0.0.1:5080/ClientBin/Atlantas.xap lang=el-GR
+  Example: dotnet run --project stubs/SilverlightHost -- ALDATEC.Atlantas.AtlantasWebClient/bin/Debug/net10.0/ALDATEC.Atlantas.AtlantasWebClient.dll --source http://127.0.0.1:5080/ClientBin/Atlantas.xap lang=el-GR
 Commands on standard input (paths: x:Name, name[i] for the i-th item of an items control or child of a panel, a/b for b inside a):
   click <path> | press|move|release <path> <x> <y> | type <path> <text> | key <path> <Key> | focus <path>
   select <path> <index> | wheel <path> <delta> | dump | save <path> <file> | wait [seconds] | quit";
