@@ -100,12 +100,12 @@ namespace Braravel.Controls.Silverlight
         private void Search_Click(object sender, RoutedEventArgs e)
         {
             if (SearchButtonClicked != null) {
-                var x = new MapInterestSearchButtonClickedEventArgs();
+                var args = new MapInterestSearchButtonClickedEventArgs();
                 // Relies on an item being selected; the button is only enabled while SelectedIndex
                 // is not -1.
-                x.LayerName = ((TocAdapter)tocListBox.SelectedItem).LayerName;
+                args.LayerName = ((TocAdapter)tocListBox.SelectedItem).LayerName;
 
-                SearchButtonClicked(this,x);
+                SearchButtonClicked(this,args);
             }
 
 
