@@ -60,12 +60,12 @@ namespace Braravel.Commons.Silverlight
                 // The old value is read before the helper is updated, so listeners hear only about
                 // a real change; assigning the same value updates the helper again but raises
                 // nothing.
-                var isDraggable = dragHelper.IsDraggable;
+                var wasDraggable = dragHelper.IsDraggable;
                 dragHelper.IsDraggable = value;
                 // The delegate is copied first so an unsubscribe on another thread between the
                 // null check and the call cannot leave a null handler to invoke.
                 var handler = this.propertyChanged;
-                if (isDraggable != value && handler != null)
+                if (wasDraggable != value && handler != null)
                     handler(this, new PropertyChangedEventArgs("IsDraggable"));
             }
         }
