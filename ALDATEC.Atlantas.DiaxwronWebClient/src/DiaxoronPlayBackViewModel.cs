@@ -16,11 +16,11 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
     public class DiaxoronPlayBackViewModel : ALDATEC.Atlantas.WebClient.Model
     {
 
-        ObservableCollection<Time> _value;
+        ObservableCollection<Time> _timeMarks;
         public ObservableCollection<Time> TimeMarks
         {
-            get { return _value; }
-            private set { _value = value; }
+            get { return _timeMarks; }
+            private set { _timeMarks = value; }
         }
         /// <summary>
         /// Keeps at most one time mark active. Every mark in the collection is watched for

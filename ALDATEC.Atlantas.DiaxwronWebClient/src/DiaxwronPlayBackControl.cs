@@ -38,8 +38,8 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
 
         private static void OnIntervalPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var viewModel = d as DiaxwronPlayBackControl;
-            viewModel.OnIntervalChanged((TimeSpan)e.OldValue, (TimeSpan)e.NewValue);
+            var control = d as DiaxwronPlayBackControl;
+            control.OnIntervalChanged((TimeSpan)e.OldValue, (TimeSpan)e.NewValue);
         }        
 
         public TimeSpan Interval
