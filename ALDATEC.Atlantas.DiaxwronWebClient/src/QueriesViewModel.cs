@@ -79,26 +79,26 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
                     // of whatever share is still unclaimed. For example, weights of 50 and 50 give
                     // 50, then 0.5 × 0.5 = 25. With weights between 0 and 100 the total share
                     // never goes above 1.
-                    var ns = _Neighbors.OrderBy(neighbor => neighbor.distance);
-                    var rs = new List<double>();
+                    var sortedNeighbors = _Neighbors.OrderBy(neighbor => neighbor.distance);
+                    var shares = new List<double>();
 
                     // The leading 0 lets the first neighbour start with the full share of 1.
-                    rs.Add(0);
+                    shares.Add(0);
 
-                    foreach (var n in ns)
+                    foreach (var neighbor in sortedNeighbors)
                     {
-                        var ws = 0.0;
+                        var claimed = 0.0;
 
-                        foreach (var r in rs)
+                        foreach (var share in shares)
                         {
-                           ws += r;
+                           claimed += share;
                         }
 
-                        var a = (1.0 - ws) * ((double)n.summary.PositionWeight / 100.0);
+                        var neighborShare = (1.0 - claimed) * ((double)neighbor.summary.PositionWeight / 100.0);
 
-                        n.WeightedDistance = a * 100;
+                        neighbor.WeightedDistance = neighborShare * 100;
 
-                        rs.Add(a);
+                        shares.Add(neighborShare);
                     }
                     // The view wraps the array itself, so the weights written above show up in it.
                     // It is sorted by weight from highest to lowest.
