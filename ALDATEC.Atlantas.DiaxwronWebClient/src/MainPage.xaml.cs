@@ -44,7 +44,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
                     binding.MaxBufferSize = int.MaxValue;
                     // Matches int.MaxValue, so map images of any size the binding allows are
                     // accepted.
-                    binding.MaxReceivedMessageSize = 2147483647;
+                    binding.MaxReceivedMessageSize = int.MaxValue;
                     binding.SendTimeout = TimeSpan.FromMinutes(15);
                     this.service = new WebClient.MapManagerWebService.MapManagerServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(App.Instance.Settings.EndpointURL));
                 }
@@ -843,8 +843,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
         {
             string url = string.Format(App.Instance.Settings.DiaxwronUrl, lang, '&', groupID);
 
-            string str = new Uri(Application.Current.Host.Source, url).ToString();
-            App.Instance.Navigate(str);
+            App.Instance.Navigate(new Uri(Application.Current.Host.Source, url).ToString());
         }
 
         private void DiaxwronPlayBack_PlayBackStatusChanged(object sender, ValueEventArgs<DiaxwronPlayBackControl.PlayBackStatus> e)
