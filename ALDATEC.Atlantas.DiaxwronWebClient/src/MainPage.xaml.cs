@@ -42,8 +42,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
                     App.Instance.SessionID = id;
                     SessionAwareHttpBinding binding = new SessionAwareHttpBinding(id);
                     binding.MaxBufferSize = int.MaxValue;
-                    // Matches int.MaxValue, so map images of any size the binding allows are
-                    // accepted.
+                    // Map images of any size the binding allows are accepted.
                     binding.MaxReceivedMessageSize = int.MaxValue;
                     binding.SendTimeout = TimeSpan.FromMinutes(15);
                     this.service = new WebClient.MapManagerWebService.MapManagerServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(App.Instance.Settings.EndpointURL));
