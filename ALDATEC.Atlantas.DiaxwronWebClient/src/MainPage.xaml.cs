@@ -42,9 +42,8 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
                     App.Instance.SessionID = id;
                     SessionAwareHttpBinding binding = new SessionAwareHttpBinding(id);
                     binding.MaxBufferSize = int.MaxValue;
-                    // Matches int.MaxValue, so map images of any size the binding allows are
-                    // accepted.
-                    binding.MaxReceivedMessageSize = 2147483647;
+                    // Map images of any size the binding allows are accepted.
+                    binding.MaxReceivedMessageSize = int.MaxValue;
                     binding.SendTimeout = TimeSpan.FromMinutes(15);
                     this.service = new WebClient.MapManagerWebService.MapManagerServiceSoapClient(binding, new System.ServiceModel.EndpointAddress(App.Instance.Settings.EndpointURL));
                 }
@@ -843,8 +842,7 @@ namespace ALDATEC.Atlantas.DiaxwronWebClient
         {
             string url = string.Format(App.Instance.Settings.DiaxwronUrl, lang, '&', groupID);
 
-            string str = new Uri(Application.Current.Host.Source, url).ToString();
-            App.Instance.Navigate(str);
+            App.Instance.Navigate(new Uri(Application.Current.Host.Source, url).ToString());
         }
 
         private void DiaxwronPlayBack_PlayBackStatusChanged(object sender, ValueEventArgs<DiaxwronPlayBackControl.PlayBackStatus> e)
