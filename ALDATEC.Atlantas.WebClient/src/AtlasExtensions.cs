@@ -22,7 +22,7 @@ namespace ALDATEC.Atlantas.WebClient
 
             // Declared first so the lambda can detach itself, making each subscription one-shot. It
             // detaches before the callback, so a callback that throws leaves no handler behind.
-            EventHandler<T> handler = null; ;
+            EventHandler<T> handler = null;
             // Passed as the call's user state, so that the handler answers its own call only.
             var token = new object();
 
@@ -39,9 +39,9 @@ namespace ALDATEC.Atlantas.WebClient
             t.InvokeMember(action + "Async", BindingFlags.InvokeMethod, null, page.Proxy, parameters.Concat(new[] { token }).ToArray());
         }
 
-        public static void CallService<TEventsArgs, TResult>(this IAtlasPage page, Action<TResult> callback, params object[] parameters) where TEventsArgs : AsyncCompletedEventArgs
+        public static void CallService<TEventArgs, TResult>(this IAtlasPage page, Action<TResult> callback, params object[] parameters) where TEventArgs : AsyncCompletedEventArgs
         {
-            page.CallService<TEventsArgs, TResult>(true, callback, parameters);
+            page.CallService<TEventArgs, TResult>(true, callback, parameters);
         }
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace ALDATEC.Atlantas.WebClient
         /// otherwise a localized message box is shown. A cancelled call reaches neither the
         /// callback nor the error path.
         /// </summary>
-        public static void CallService<TEventsArgs, TResult>(this IAtlasPage page, bool throwError, Action<TResult> callback, params object[] parameters) where TEventsArgs : AsyncCompletedEventArgs
+        public static void CallService<TEventArgs, TResult>(this IAtlasPage page, bool throwError, Action<TResult> callback, params object[] parameters) where TEventArgs : AsyncCompletedEventArgs
         {
-            page.CallService<TEventsArgs>((sender, args) =>
+            page.CallService<TEventArgs>((sender, args) =>
                 {
                     if (!(args.Error != null || args.Cancelled))
                     {
@@ -66,8 +66,8 @@ namespace ALDATEC.Atlantas.WebClient
                         if (throwError)
                             throw args.Error;
 
-                        var cLocalization = Application.Current as ISupportLocalization;
-                        MessageBox.Show(cLocalization.Localization.ErrorMessage, cLocalization.Localization.ErrorTitle, MessageBoxButton.OK);
+                        var app = Application.Current as ISupportLocalization;
+                        MessageBox.Show(app.Localization.ErrorMessage, app.Localization.ErrorTitle, MessageBoxButton.OK);
                     }
                 }, parameters);
         }

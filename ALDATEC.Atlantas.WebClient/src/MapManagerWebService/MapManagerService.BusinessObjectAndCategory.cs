@@ -67,7 +67,7 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService
 
         protected BusinessObject()
         {
-            ISupportLocalization isp = Application.Current as ISupportLocalization;
+            ISupportLocalization app = Application.Current as ISupportLocalization;
             // The application's event holds the object weakly, so it does not keep the object alive;
             // once the object is collected, its handler detaches itself.
             var self = new WeakReference(this);
@@ -75,10 +75,10 @@ namespace ALDATEC.Atlantas.WebClient.MapManagerWebService
             handler = (sender, args) =>
             {
                 var target = self.Target as BusinessObject;
-                if (target == null) isp.LanguageChanged -= handler;
+                if (target == null) app.LanguageChanged -= handler;
                 else target.OnLanguageChanged(args.Value);
             };
-            isp.LanguageChanged += handler;
+            app.LanguageChanged += handler;
         }
 
         protected virtual void OnLanguageChanged(String newLangId)
