@@ -256,9 +256,9 @@ namespace ALDATEC.Atlantas.WebClient
         /// <summary>
         /// Uses the current culture, so a decimal like "0.5" depends on the client's number format.
         /// </summary>
-        public static Double ParseDouble(this String weightToDistanceFactor)
+        public static Double ParseDouble(this String number)
         {
-            return Double.Parse(weightToDistanceFactor);
+            return Double.Parse(number);
         }
     }
 }
