@@ -52,7 +52,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
                     // Map images come back as one byte array, so the receive limit is raised to
                     // the int maximum (2147483647) and the send timeout to 15 minutes. Lower
                     // values can make large or slow image responses fail.
-                    binding.MaxReceivedMessageSize = 2147483647L;
+                    binding.MaxReceivedMessageSize = int.MaxValue;
                     binding.SendTimeout = TimeSpan.FromMinutes(15);
                     service = new MapManagerServiceSoapClient(binding,
                              new EndpointAddress(App.Instance.Settings.EndpointURL));
