@@ -198,7 +198,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
                     // The scroll runs once per Start: the timer stops itself on its first tick.
                     // The offset leaves 100 pixels above the data grid canvas.
                     scrollToBottomTimer.Tick += new EventHandler(
-                        delegate(object e, EventArgs o)
+                        delegate(object d, EventArgs e)
                         {
                             scrollToBottomTimer.Stop();
                             mainScrollViewer.ScrollToVerticalOffset(LayoutRoot.ActualHeight - dataGridCanvas.ActualHeight - 100);
@@ -220,7 +220,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
                     scrollToTopTimer = new DispatcherTimer();
                     scrollToTopTimer.Interval = TimeSpan.FromSeconds(1);
                     scrollToTopTimer.Tick += new EventHandler(
-                        delegate(object e, EventArgs o)
+                        delegate(object d, EventArgs e)
                         {
                             scrollToTopTimer.Stop();
                             mainScrollViewer.ScrollToVerticalOffset(0);

@@ -59,12 +59,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         /// <summary>
         /// Empty default handlers let both events be raised without subscribers.
         /// </summary>
-        public event EventHandler<ExtentChangedEventArgs> ExtentChanged = (e, o) => { };
+        public event EventHandler<ExtentChangedEventArgs> ExtentChanged = (d, e) => { };
         /// <summary>
         /// Raised on every mouse move while dragging; ExtentChanged is raised once when the drag or
         /// click ends.
         /// </summary>
-        public event EventHandler<ExtentChangedEventArgs> ExtentChanging = (e, o) => { };
+        public event EventHandler<ExtentChangedEventArgs> ExtentChanging = (d, e) => { };
         public MapExtentContext ExtentContext
         {
             get { return extentContext; }

@@ -21,7 +21,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         /// Starts with an empty handler so raising it needs no null check when nobody has
         /// subscribed.
         /// </summary>
-        public event EventHandler<SearchWindowClosedEventArgs> SearchWindowClosed = (e, o) => { };
+        public event EventHandler<SearchWindowClosedEventArgs> SearchWindowClosed = (d, e) => { };
 
         private IEnumerable<Category> categoryAdapters;
         private IEnumerable<Time> timeAdapters;
