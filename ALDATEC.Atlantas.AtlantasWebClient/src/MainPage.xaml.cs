@@ -498,7 +498,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
             // Both strings must stay the same length and in matching order, because a match's
             // index in one is used to read the other.
             string vowels = "ΆΈΉΊΎΌΏ";
-            string nonVowels = "ΑΕΗΙΥΟΩ";
+            string unaccentedVowels = "ΑΕΗΙΥΟΩ";
             string upper = String.Empty;
 
             for (int i = 0; i < s.Length; i++)
@@ -514,7 +514,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
                 if (index == -1)
                     upper += s.ToUpper()[i];
                 else
-                    upper += nonVowels[index];
+                    upper += unaccentedVowels[index];
             }
             return upper;
             
@@ -915,43 +915,43 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         /// </summary>
         private void PressScaleButton(int scaleIndex)
         {
-            SolidColorBrush near = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
-            SolidColorBrush far = new SolidColorBrush(Color.FromArgb(255, 119, 119, 119));
-            scale1Rectangle.Fill = near;
-            scale2Rectangle.Fill = near;
-            scale3Rectangle.Fill = near;
-            scale4Rectangle.Fill = near;
-            scale5Rectangle.Fill = near;
-            scale6Rectangle.Fill = near;
-            scale7Rectangle.Fill = near;
+            SolidColorBrush defaultColor = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
+            SolidColorBrush pressedColor = new SolidColorBrush(Color.FromArgb(255, 119, 119, 119));
+            scale1Rectangle.Fill = defaultColor;
+            scale2Rectangle.Fill = defaultColor;
+            scale3Rectangle.Fill = defaultColor;
+            scale4Rectangle.Fill = defaultColor;
+            scale5Rectangle.Fill = defaultColor;
+            scale6Rectangle.Fill = defaultColor;
+            scale7Rectangle.Fill = defaultColor;
 
             switch (scaleIndex)
             {
                 case 0:
-                    scale1Rectangle.Fill = far;
+                    scale1Rectangle.Fill = pressedColor;
                     break;
 
                 case 1:
-                    scale2Rectangle.Fill = far;
+                    scale2Rectangle.Fill = pressedColor;
                     break;
 
                 case 2:
-                    scale3Rectangle.Fill = far;
+                    scale3Rectangle.Fill = pressedColor;
                     break;
 
                 case 3:
-                    scale4Rectangle.Fill = far;
+                    scale4Rectangle.Fill = pressedColor;
                     break;
 
                 case 4:
-                    scale5Rectangle.Fill = far;
+                    scale5Rectangle.Fill = pressedColor;
                     break;
 
                 case 5:
-                    scale6Rectangle.Fill = far;
+                    scale6Rectangle.Fill = pressedColor;
                     break;
                 case 6:
-                    scale7Rectangle.Fill = far;
+                    scale7Rectangle.Fill = pressedColor;
                     break;
             }
 
@@ -1415,8 +1415,8 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
 
         private void Time_Checked(object sender, RoutedEventArgs e)
         {
-            RadioButton dtb = sender as RadioButton;
-            Atlantas.Time time = dtb.DataContext as Atlantas.Time;
+            RadioButton button = sender as RadioButton;
+            Atlantas.Time time = button.DataContext as Atlantas.Time;
 
             // Buttons whose time was not found have a null DataContext and are ignored.
             if (time == null) return;
@@ -1425,7 +1425,7 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
 
             // Only a user click refreshes the map. The programmatic check at start-up just records
             // CurrentTime.
-            if (dtb.IsPressed)
+            if (button.IsPressed)
             {
                 RefreshMap();
 
