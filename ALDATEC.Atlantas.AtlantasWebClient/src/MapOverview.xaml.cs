@@ -153,14 +153,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         private double TranslateXShift(double xShift)
         {
             double relativeShift = (xShift - startDragX) / ImageWidth;
-            double worldShift = relativeShift * ExtentContext.FullWidth;
-            return worldShift;
+            return relativeShift * ExtentContext.FullWidth;
         }
         private double TranslateYShift(double yShift)
         {
             double relativeShift = (yShift - startDragY) / ImageHeight;
-            double worldShift = relativeShift * ExtentContext.FullHeight;
-            return worldShift;
+            return relativeShift * ExtentContext.FullHeight;
         }
         private void UpdateZoomRect()
         {
