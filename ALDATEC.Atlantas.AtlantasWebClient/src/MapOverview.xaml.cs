@@ -59,12 +59,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         /// <summary>
         /// Empty default handlers let both events be raised without subscribers.
         /// </summary>
-        public event EventHandler<ExtentChangedEventArgs> ExtentChanged = (e, o) => { };
+        public event EventHandler<ExtentChangedEventArgs> ExtentChanged = (d, e) => { };
         /// <summary>
         /// Raised on every mouse move while dragging; ExtentChanged is raised once when the drag or
         /// click ends.
         /// </summary>
-        public event EventHandler<ExtentChangedEventArgs> ExtentChanging = (e, o) => { };
+        public event EventHandler<ExtentChangedEventArgs> ExtentChanging = (d, e) => { };
         public MapExtentContext ExtentContext
         {
             get { return extentContext; }
@@ -153,14 +153,12 @@ namespace ALDATEC.Atlantas.AtlantasWebClient
         private double TranslateXShift(double xShift)
         {
             double relativeShift = (xShift - startDragX) / ImageWidth;
-            double worldShift = relativeShift * ExtentContext.FullWidth;
-            return worldShift;
+            return relativeShift * ExtentContext.FullWidth;
         }
         private double TranslateYShift(double yShift)
         {
             double relativeShift = (yShift - startDragY) / ImageHeight;
-            double worldShift = relativeShift * ExtentContext.FullHeight;
-            return worldShift;
+            return relativeShift * ExtentContext.FullHeight;
         }
         private void UpdateZoomRect()
         {
